@@ -1,0 +1,8 @@
+/// <summary>
+/// Fence look chosen in purchases.
+/// </summary>
+public enum FenceState
+{
+	Fence1,
+	Fence2
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Ground surface chosen in purchases.
+/// </summary>
+public enum GroundState
+{
+	Concrete,
+	Asphalt
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Link state with the ranking service.
+/// </summary>
+public enum RankConnectionState
+{
+	Connecting,
+    Connected,
+	Disconnected
+}
