@@ -105,15 +105,16 @@ public class Achievement
 		foreach (Achievement a in mList)
 		{
 			Data.AddData("Achievement", a.mData.mCode, a.mCount);
+			Data.AddValue(a.mShowDone);
 		}
 		Data.Save("Achievements.dat");
 	}
 	/// <summary>
-	/// Builds runtime entries from AchievementData.mList, so AchievementData.Init must run first;
-	/// calling Load twice duplicates entries.
+	/// Builds runtime entries afresh from AchievementData.mList, so AchievementData.Init must run first.
 	/// </summary>
 	public static void Load()
 	{
+		mList = new List<Achievement>();
 		foreach (AchievementData a in AchievementData.mList)
 		{
 			mList.Add(new Achievement(a));

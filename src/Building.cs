@@ -127,9 +127,9 @@ public class Building : MonoBehaviour
 			}
 		}
 
-		// Workshops never accept a car through SetCar; every other type starts free only when no
+		// The Office never accepts a car through SetCar; every other type starts free only when no
 		// car is assigned yet.
-		mCanSetCar = (mData.mType != BuildingState.Workshop && mCar == null) ? true : false;
+		mCanSetCar = (mData.mType != BuildingState.Office && mCar == null) ? true : false;
 		// Only types with an upgrade price table can be upgraded; Office and Parking have none.
 		mCanUpgrade = (mData != null && mData.mUpgradeCash != null) ? true : false;
 

@@ -223,7 +223,7 @@ public class BuyItem : MonoBehaviour
         {
             // Ground only changes from pavement to asphalt; in either case the entry is removed,
             // so it is bought only once.
-            if (World.mGroundType == GroundState.Pavement)
+            if (World.mGroundType == GroundState.Concrete)
             {
                 World.SetGrand(GroundState.Asphalt);
             }

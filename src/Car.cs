@@ -366,7 +366,7 @@ public class Car : MonoBehaviour {
 	public void EndService () {
 		// set service
 		bool choose = false;
-		if (mOrder.mType == OrderState.Sale) {
+		if (mOrder.mType == OrderState.Order) {
 			switch (mService.mData.mType) {
 			case ServiceState.PaintColor:
 				// Wishes store colour values, while the choice is an index into CarView.mColors,
@@ -390,7 +390,7 @@ public class Car : MonoBehaviour {
 				break;
 			}
 		} else {
-			// Delivery orders have no wish list, so any result counts.
+			// Cars on sale have no wish list, so any result counts.
 			choose = true; // when delivery always true
 		}
 		// A service pays out money and a point only the first time it is matched; repeating a done
@@ -541,7 +541,7 @@ public class Car : MonoBehaviour {
 			Data.AddData ("Order", (int)car.mOrder.mType, car.mOrder.mCash, car.mOrder.mPoints);
 			Data.AddValue (car.mOrder.mVip);
 			Data.AddData ("CarView", car.mOrder.mCarView);
-			if (car.mOrder.mType == OrderState.Sale) {
+			if (car.mOrder.mType == OrderState.Order) {
 				Data.AddData ("ClientView", car.mOrder.mClientView);
 				Data.AddData ("CarWant", car.mOrder.mCarWant);
 			}

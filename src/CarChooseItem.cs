@@ -52,7 +52,7 @@ public class CarChooseItem : MonoBehaviour
         // order.
         if (clientChoose)
         {
-            if(car.mOrder.mType == OrderState.CarService)
+            if(car.mOrder.mType == OrderState.Order)
             {
                 mSetClient.gameObject.SetActive(true);
             }

@@ -557,9 +557,9 @@ public class Game : MonoBehaviour
 	// Переместить автомобиль к объекту.
 	private void MoveCar()
 	{
-		// Dropping on parking, on empty space, or on the car's own building returns the car to
+		// Dropping on the office, on empty space, or on the car's own building returns the car to
 		// where it was.
-		if (mBuildingOver != null && mCarOver.mBuilding != mBuildingOver && mBuildingOver.mData.mType != BuildingState.Parking)
+		if (mBuildingOver != null && mCarOver.mBuilding != mBuildingOver && mBuildingOver.mData.mType != BuildingState.Office)
 		{
 			// К зданию не привязана машинка.
 			if (mBuildingOver.mCanSetCar)

@@ -29,9 +29,9 @@ public class Intro : MonoBehaviour
 
         mText = transform.Find("IntroText").GetComponent<Text>();
         mText.text = string.Empty;
-        // The text index starts at TranslateState.Intro and counts up, so intro lines must be
+        // The text index starts at TranslateState.IntroText1 and counts up, so intro lines must be
         // consecutive entries in TranslateState.
-        mState = (int)TranslateState.Intro;
+        mState = (int)TranslateState.IntroText1;
         mAudio = GameObject.Find("Sound").GetComponent<AudioSource>();
         mWelding = Resources.Load<AudioClip>("Music/SoundsIntro/Welding"); // Сварка
         mSnore = Resources.Load<AudioClip>("Music/SoundsIntro/Snore"); // Захрапел

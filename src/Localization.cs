@@ -48,10 +48,10 @@ public class Localization
 
 	private static void Prepare(SystemLanguage language)
 	{
-		// 407 has to exceed the highest index any language writes, here 406. The loops below
-		// repeat the same count.
-		mText = new string[407];
-		for(int a = 0; a < 407; a++){
+		// The table runs up to TranslateState.None (Count + 1), the highest index written here. The
+		// loops below repeat the same count.
+		mText = new string[(int) TranslateState.None + 1];
+		for(int a = 0; a < mText.Length; a++){
 			// "???" marks every slot the chosen language leaves unset. Test reports these slots
 			// and players see them.
 			mText[a] = "???";
@@ -99,7 +99,7 @@ public class Localization
 		// Polish is the reference for end punctuation, so it is left out of the checks below. Each
 		// Prepare leaves mText holding that language's texts.
 		Prepare(SystemLanguage.Polish);
-		string[] baseText = new string[407];
+		string[] baseText = new string[mText.Length];
 		mText.CopyTo(baseText,0);
 		TestEndLine(SystemLanguage.English, baseText);
 		TestEndLine(SystemLanguage.Russian, baseText);
@@ -112,7 +112,7 @@ public class Localization
 	private static void Test(SystemLanguage language)
 	{
 		Prepare(language);
-		for(int a = 0; a < 407; a++){
+		for(int a = 0; a < mText.Length; a++){
 			if(mText[a] == "???" || (mText[a] == string.Empty && a !=  (int) TranslateState.None)){
 				Debug.Log(language.ToString()  + " - localization not found: " + ((TranslateState)a).ToString());
 			}
@@ -123,7 +123,7 @@ public class Localization
 	{
 		Prepare(language);
 		char aChar, bChar;
-		for(int a = 0; a < 407; a++){
+		for(int a = 0; a < mText.Length; a++){
 			// Only empty tested entries are skipped. A nonempty entry whose reference entry is
 			// empty throws on the index read below.
 			if(mText[a].Length == 0) continue;

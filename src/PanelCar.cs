@@ -61,7 +61,7 @@ public class PanelCar : Panel {
 		// Shifting by half the row width centres the items, which are placed from x = 0
 		// rightwards.
 		mItems.GetComponent<RectTransform>().localPosition = new Vector3(-pos * 0.5f,0.0f); 
-		if(mCar.mOrder.mType == OrderState.Client){
+		if(mCar.mOrder.mType == OrderState.Order){
 			mClient.Set(mCar.mOrder.mClientView);
 			mClient.Show();
 		}
@@ -128,7 +128,7 @@ public class PanelCar : Panel {
 	public void SetData(){
 		mCash.text = Helper.ToCash(mCar.mOrder.mCash);
 		mPoints.text = mCar.mOrder.mPoints.ToString();
-		if(mCar.mOrder.mType == OrderState.Client){
+		if(mCar.mOrder.mType == OrderState.Order){
 			SetClient();
 		}
 		else{

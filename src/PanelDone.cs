@@ -140,7 +140,7 @@ public class PanelDone : Panel {
 		}
 		if(mAdvertising != null){
 			Player.SetCash(mAdvertising.mCash);
-			Player.SetPoints(mAdvertising.mCash);
+			Player.SetPoints(Helper.CalculatePoints(mAdvertising.mCash));
 			Interface.mPanelOfficeAdvertising.Remove(mAdvertising);
 			mAdvertising = null;
 		}

@@ -31,7 +31,7 @@ public class PanelInfo : Panel
 
     public override void Show()
     {
-        gameObject.SetActive(true);
+        ShowSilent();
         mAnimator.SetBool("state", true);
     }
 

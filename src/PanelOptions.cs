@@ -128,7 +128,7 @@ public class PanelOptions : Panel
 		HideSilent();
 		// The prompt text follows the current connection, so one button both connects and
 		// disconnects.
-		Interface.mPanelQuestion.Set(!FacebookNative.IsConnected() ? TranslateState.QuestionFacebookConnect : TranslateState.QuestionFacebookDisconnect, onFacebookYes, onCancel);
+		Interface.mPanelQuestion.Set(!FacebookNative.IsConnected() ? TranslateState.QuestionFacebookEnable : TranslateState.QuestionFacebookDisable, onFacebookYes, onCancel);
 		Interface.mPanelQuestion.Show();
 		Interface.SetBlackScreen(true, true);
 	}
@@ -137,7 +137,7 @@ public class PanelOptions : Panel
 	{
 		Audio.PlayOneTime(SoundType.TouchSound);
 		HideSilent();
-		Interface.mPanelQuestion.Set(!UnityNative.IsRankConnected() ? TranslateState.QuestionRankConnect : TranslateState.QuestionRankDisconnect, onRankYes, onCancel);
+		Interface.mPanelQuestion.Set(!UnityNative.IsRankConnected() ? TranslateState.QuestionGooglePlayEnable : TranslateState.QuestionGooglePlayDisable, onRankYes, onCancel);
 		Interface.mPanelQuestion.Show();
 		Interface.SetBlackScreen(true, true);
 	}
@@ -233,8 +233,8 @@ public class PanelOptions : Panel
 			mFacebookButton.spriteState = mStateGreen;
 			break;
 		}
-		// Any state other than Connected, including Connecting, shows Off.
-		mFacebookStatus.text = Localization.Get(state == FacebookConnectionState.Connected ? TranslateState.On : TranslateState.Off);
+		// Any state other than Connected, including Connecting, shows Connect.
+		mFacebookStatus.text = Localization.Get(state == FacebookConnectionState.Connected ? TranslateState.Disconnect : TranslateState.Connect);
 	}
 
 	public void SetRankButtonState(RankConnectionState state)
@@ -255,7 +255,7 @@ public class PanelOptions : Panel
 			mRankButton.spriteState = mStateGreen;
 			break;
 		}
-		mRankStatus.text = Localization.Get(state == RankConnectionState.Connected ? TranslateState.On : TranslateState.Off);
+		mRankStatus.text = Localization.Get(state == RankConnectionState.Connected ? TranslateState.Disconnect : TranslateState.Connect);
 	}
 	
 	public void onChangeMusic()

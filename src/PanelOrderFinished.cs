@@ -43,8 +43,8 @@ public class PanelOrderFinished : Panel
 		mCar = car;
 		mCash.text = Helper.ToCash(mCar.mOrder.mCash);
 		mPoints.text = mCar.mOrder.mPoints.ToString();
-		// A client portrait is set only for Play orders.
-		if (car.mOrder.mType == OrderType.Play) mClient.Set(mCar.mOrder.mClientView);
+		// A client portrait is set only for repair orders.
+		if (car.mOrder.mType == OrderState.Order) mClient.Set(mCar.mOrder.mClientView);
 		if (car.mOrder.mVip) 
 		{
 			mVipDone.gameObject.SetActive(true);

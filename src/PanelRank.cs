@@ -43,7 +43,7 @@ public class PanelRank : Panel
 
 	public void RankEnable()
 	{
-		Interface.mPanelQuestion.Set(Application.platform == RuntimePlatform.Android ? TranslateState.QuestionRankConnect : TranslateState.QuestionAppleCenter, onYes, onCancel);
+		Interface.mPanelQuestion.Set(Application.platform == RuntimePlatform.Android ? TranslateState.QuestionGooglePlayEnable : TranslateState.QuestionGameCenterEnable, onYes, onCancel);
 		Interface.mPanelQuestion.Show();
 		// The second argument is false here, unlike the options prompts.
 		Interface.SetBlackScreen(true, false);

@@ -85,7 +85,7 @@ public class PopupBuilding : Popup
 
         switch (Game.mBuildingSelected.mData.mType)
         {
-            case BuildingState.Parking: Interface.mPanelOffice.Show(); break;
+            case BuildingState.Office: Interface.mPanelOffice.Show(); break;
             default: Interface.mPanelBuilding.Show(); break;
         }
         Audio.PlayOneTime(SoundType.TouchSound);

@@ -1,50 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public enum TaskState
-{
-	None,
-	CarOrder,
-	CarSale,
-	CarSaleTrend,
-	WorkshopWheel,
-	WorkshopChassis,
-	WorkshopEngine,
-	WorkshopElectricity,
-	WashCar,
-	WashHoover,
-	WashWax,
-	PaintColor,
-	PaintDetail,
-	PaintGraffiti,
-	TunningEngine,
-	TunningSuspension,
-	TunningRim,
-	TunningSpoiler,
-	BuyPaint,
-	BuyTunning,
-	BuyWorkshopChassis,
-	BuyWorkshopEngine,
-	BuyWorkshopElectricity,
-	BuyWashCar,
-	BuyWashHoover,
-	BuyWashWax,
-	BuyPaintDetail,
-	BuyPaintGraffiti,
-	BuyTunningEngine,
-	BuyTunningSuspension,
-	BuyTunningRim,
-	BuyTunningSpoiler,
-	BuyArea,
-	BuyLicence1,
-	BuyLicence2,
-	BuyLicence3,
-	BuyLicence4,
-	BuyLicence5,
-	BuyLicence6,
-	BuyLicence7
-}
-
 public class Task
 {
 	public TaskData mData;
