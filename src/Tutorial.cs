@@ -175,6 +175,11 @@ public static class Tutorial
 		mArrow = GameObject.Find("/UI/CanvasInterface/TutorialArrow");
 		mArrow.SetActive(false);
 		mArrowTarget = null;
+
+		// The locks of a walkthrough left by the previous player.
+		Game.UnlockDeselect();
+		Game.UnlockSelectCar();
+		Game.UnlockMoveCar();
 	}
 
 	/// <summary>

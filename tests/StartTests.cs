@@ -8,7 +8,7 @@ public class StartTests
 	[Fact]
 	public void FirstStartGoesThroughIntroToANewGame()
 	{
-		Play.Start("Logos", RuntimePlatform.Android);
+		Play.Start("Logos");
 		Play.Seconds(3);
 		Assert.NotNull(Game.mThis);
 		Assert.True(Tutorial.mActive);
