@@ -16,7 +16,7 @@ public static class Host
 		SceneManager.Register("Main", () =>
 		{
 			// Street starts before Game: its Start empties the queue of new cars that Game's Start loads.
-			new GameObject("Street").AddComponent<Street>();
+			GameObject.Find("/World/Street").AddComponent<Street>();
 			new GameObject("Game").AddComponent<Game>();
 			new GameObject("WorldPool").AddComponent<WorldPoolManager>();
 			GameObject.Find("/UI/CanvasInterface").AddComponent<Interface>();

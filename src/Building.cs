@@ -21,7 +21,7 @@ public class Building : MonoBehaviour
 	[System.NonSerialized] public int mCode;
 	[System.NonSerialized] public int mLevel = 1;
 	[System.NonSerialized] public int mLayer;
-	[System.NonSerialized] public float mSpeed = 0.1f;
+	[System.NonSerialized] public float mSpeed = 0.05f;
 
 	//Selection
 	GameObject mSelectionOutside;

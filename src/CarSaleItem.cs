@@ -151,7 +151,8 @@ public class CarSaleItem : MonoBehaviour
 
     public bool UpdateTime()
     {
-        if (mTiminig == true)
+        // The clock stops only while the buy panel is open: short of diamonds it closes without BuyCancel.
+        if (mTiminig == true || !Interface.mPanelBuyCar.gameObject.activeSelf)
         {
             mOrder.mTime -= 1;
         }

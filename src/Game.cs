@@ -59,6 +59,8 @@ public class Game : MonoBehaviour
 	void Awake() 
 	{
 		mThis = this;
+		// A reloaded Main (a player switch) starts with the world unzoomed, as the scene holds it.
+		mZoom = 1.0f;
 		
 		// The arrows must exist at these scene paths, or SetActive throws. They start hidden and
 		// centred on their parent.

@@ -20,7 +20,8 @@ public class Native
 
 	public static void Init()
 	{
-		mVideo = false;
+		mVideo = MobileAds.IsVideoReady();
+		Interface.SetAdvertising(mVideo);
 
 		// Store ids, one per purchase
 		for (int i = 0; i < (int)PaymentState.Count; i++)

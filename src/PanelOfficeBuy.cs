@@ -77,15 +77,15 @@ public class PanelOfficeBuy : Panel
     }
 
     /// <summary>
-    /// Counts every purchase the player can afford at the current level, including ones left out of
-    /// the list by Set.
+    /// Counts every purchase on offer that the player can afford at the current level.
     /// </summary>
     public void SetBuyCount() //Установить кол-во доступных покупок
     {
         int count = 0;
 
-        foreach (BuyData buy in BuyData.mList)
+        foreach (BuyItem item in mItems)
         {
+            BuyData buy = item.mBuy;
             if (Player.mCash >= buy.mCash && Player.mLevel >= buy.mLevel)
             {
                 count++;

@@ -67,11 +67,12 @@ public class PanelPlayer : Panel
 			mFirst = false;
 			mCancel.gameObject.SetActive(true);
 			// The first profile skips the duplicate check and becomes the selected player, with
-			// its data path set right away.
+			// its data path set and the list saved right away.
 			Interface.mPanelPlayers.Add(mName.text);
 			Interface.mPlayer.text = mName.text;
 			Player.mSelected = mName.text;
 			Data.SetPath(mName.text);
+			Player.SavePlayers();
 			Tutorial.SetNext("Player");
 			Hide();
 			Interface.SetBlackScreen(false, true);

@@ -45,8 +45,9 @@ public class PanelPlayers : Panel
 		if (mSelected.GetName() != Player.mSelected)
 		{
 			change = true;
-			// The current game is saved under the old player before the selection switches.
-			Game.Save();
+			// The current game is saved under the old player before the selection switches,
+			// unless that player was just removed.
+			if (Player.mPlayers.IndexOf(Player.mSelected) != -1) Game.Save();
 			Player.mSelected = mSelected.GetName();
 			Loading.Reset();
 		}

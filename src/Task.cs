@@ -34,13 +34,14 @@ public class Task
 
 	/// <summary>
 	/// Adds progress and refreshes the linked item, so mItem must be set before any progress
-	/// arrives. Each call that ends done raises the flags and adds an achievement again.
+	/// arrives. Only the call that reaches the target raises the flags and counts the achievement.
 	/// </summary>
 	public void Set(int count)
 	{
+		bool done = IsDone();
 		mCount += count;
 		mItem.SetData();
-		if (IsDone())
+		if (!done && IsDone())
 		{
 			mShowDone = true;
 			Interface.mShowDone = true;

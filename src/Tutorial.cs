@@ -442,6 +442,10 @@ public static class Tutorial
 		Game.UnlockSelectCar();
 		Game.UnlockMoveCar();
 
+		// The licence bought in the walkthrough gets its trend now: AddCar skips it while the walkthrough
+		// runs, and Set only fills an empty list.
+		foreach (Licence licence in Licence.mList)
+			if (licence.mBought && Trend.mList.Find(item => item.mCarView[0] == (int)licence.mData.mCar) == null) Interface.mPanelOfficeTrends.AddCar(licence.mData.mCar);
 		Interface.mPanelOfficeTrends.Set();
 
 		Game.Save();

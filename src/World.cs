@@ -53,6 +53,12 @@ public class World
 
     public static void Init()
     {
+        // Every game starts from the base lot, so a player without World.dat doesn't keep the last one's.
+        mRows = mBaseRows;
+        mCols = mBaseCols;
+        mBillboardsCount = 0;
+        mGroundType = GroundState.Concrete;
+        mFenceType = FenceState.Fence1;
         mWorld = GameObject.Find("/World");
         mMain = GameObject.Find("/World/Terrain");
         mGround = GameObject.Find("/World/Terrain/Ground");

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -14,6 +16,7 @@ public static class Play
 	public static void Start(string scene = "Main", RuntimePlatform platform = RuntimePlatform.Android, string data = null)
 	{
 		PlayerLoop.Reset();
+		Fresh();
 		Application.platform = platform;
 		mData = Application.persistentDataPath = data ?? Path.Combine(Path.GetTempPath(), "game-" + Guid.NewGuid().ToString("N"));
 		Loading.Reset();
@@ -23,28 +26,58 @@ public static class Play
 		Frames(2);
 	}
 
+	// Each start is a new run of the program: the game's statics as they were when it was loaded,
+	// each collection and array of them new.
+	static Dictionary<FieldInfo, object> mStatics;
+
+	static void Fresh()
+	{
+		if (mStatics == null)
+		{
+			mStatics = new Dictionary<FieldInfo, object>();
+			foreach (Type type in typeof(Game).Assembly.GetTypes())
+				if (!type.IsGenericTypeDefinition)
+					foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+						if (!field.IsLiteral && !field.IsInitOnly) mStatics[field] = field.GetValue(null);
+		}
+		foreach (KeyValuePair<FieldInfo, object> item in mStatics)
+		{
+			object value = item.Value;
+			if (value is Array) value = ((Array)value).Clone();
+			else if (value != null && !(value is string) && !value.GetType().IsValueType) value = Activator.CreateInstance(value.GetType());
+			item.Key.SetValue(null, value);
+		}
+	}
+
 	// A game saved once its walkthrough is over, started again: the office, the starting money.
+	// On desktop the first player, Ann, is added first, and the new run goes through Loading.
 	public static void Saved(RuntimePlatform platform = RuntimePlatform.Android)
 	{
 		Start("Main", platform);
-		if (Helper.IsDesktop()) Interface.mPanelPlayer.ShowFirst();
+		if (Helper.IsDesktop())
+		{
+			Interface.mPanelPlayer.transform.Find("Name").GetComponent<UnityEngine.UI.InputField>().text = "Ann";
+			Interface.mPanelPlayer.OnAdd();
+		}
 		Tutorial.mCompleted = true;
 		Game.Save();
-		Player.SavePlayers();
-		Start("Main", platform, mData);
+		Start(Helper.IsDesktop() ? "Loading" : "Main", platform, mData);
+		if (Helper.IsDesktop()) Seconds(1.5f);
 	}
 
-	// The hit shapes the absent prefabs carry: a unit square around each building and car.
+	// The hit shapes the absent prefabs carry: a unit square around each building and car, and the
+	// ground tile's diamond (the placeholder mesh is a unit quad).
 	static void Shapes()
 	{
-		foreach (BuildingState type in Enum.GetValues(typeof(BuildingState))) Shape("Prefabs/Buildings/" + type);
-		for (int car = 1; car <= 8; car++) Shape("Prefabs/Cars/Car_" + car);
+		Vector2[] square = { new Vector2(-0.5f, -0.5f), new Vector2(0.5f, -0.5f), new Vector2(0.5f, 0.5f), new Vector2(-0.5f, 0.5f) };
+		foreach (BuildingState type in Enum.GetValues(typeof(BuildingState))) Shape("Prefabs/Buildings/" + type, square);
+		for (int car = 1; car <= 8; car++) Shape("Prefabs/Cars/Car_" + car, square);
+		Shape("Prefabs/Ground", new Vector2[] { new Vector2(0, 0.5f), new Vector2(0.5f, 0), new Vector2(0, -0.5f), new Vector2(-0.5f, 0) });
 	}
 
-	static void Shape(string path)
+	static void Shape(string path, Vector2[] points)
 	{
-		PolygonInput input = Resources.Load<GameObject>(path).GetComponent<PolygonInput>();
-		input.mPoints = new Vector2[] { new Vector2(-0.5f, -0.5f), new Vector2(0.5f, -0.5f), new Vector2(0.5f, 0.5f), new Vector2(-0.5f, 0.5f) };
+		Resources.Load<GameObject>(path).GetComponent<PolygonInput>().mPoints = points;
 	}
 
 	public static void Frames(int count)
