@@ -117,8 +117,6 @@ public class Interface : MonoBehaviour
         // covers the whole screen whatever the resolution.
         mBlackScreen = GameObject.Find("UI/CanvasInterface/BlackScreen").GetComponent<Image>();
         mBlackScreen.gameObject.SetActive(false);
-        // A Main loaded again starts without the black screen, so nothing holds the world's input.
-        mActive = false;
         mBlackScreen.rectTransform.sizeDelta = new Vector2(Screen.width, Screen.height);
         mBlackScreen.rectTransform.localPosition = Vector3.zero;
         mBlackScreenAnimator = mBlackScreen.GetComponent<Animator>();
