@@ -35,8 +35,9 @@ public class Native
 
 		// Rank
 		UnityNative.onRankConnection = OnRankConnection;
+		bool reconnect = Player.mRank;
 		OnRankConnection(UnityNative.IsRankConnected());
-		if (Player.mRank) UnityNative.RankConnect();
+		if (reconnect) UnityNative.RankConnect();
 
 		// Facebook
 		FacebookNative.SetEventActivate(OnFacebookActivate);
@@ -110,7 +111,7 @@ public class Native
 		Interface.mPanelOptions.SetRankButtonState(state);
 		Interface.mPanelOptionsBar.SetRankButtonState(state);
 
-		if (connected) Player.mRank = true;
+		Player.mRank = connected;
 	}
 
 	// Reconnects when the player was connected last time.

@@ -47,6 +47,7 @@ public static class Tutorial
 	}
 
 	// "Tap" is any press. mPanel puts the text in the horizontal window, over the open panel's info.
+	// While a purchase is awaited its row stays pressable, so a cancelled buy panel can be opened again.
 	static readonly Step[] mSteps = 
 	{
 		new Step(TranslateState.TutorialWelcome, TranslateState.TutorialContinueTapAny, "Tap"),
@@ -55,7 +56,7 @@ public static class Tutorial
 		new Step(TranslateState.TutorialOfficeBuyFirstBuilding, TranslateState.TutorialContinueTap, "Button", Target.PopupInfo),
 		new Step(TranslateState.TutorialOfficeBuyBuildings, TranslateState.TutorialContinueTap, "Button", Target.OfficeBuildings, true),
 		new Step(TranslateState.TutorialOfficeBuyWorkshop, TranslateState.TutorialContinueTap, "Button", Target.BuyWorkshop, true),
-		new Step(TranslateState.TutorialOfficeBuyPanel, TranslateState.TutorialContinueBuyBuilding, "Bought", Target.None, true),
+		new Step(TranslateState.TutorialOfficeBuyPanel, TranslateState.TutorialContinueBuyBuilding, "Bought", Target.BuyWorkshop, true),
 		// Moving the Workshop
 		new Step(TranslateState.TutorialBuildingSelect, TranslateState.TutorialContinueTapAny, "Tap"),
 		new Step(TranslateState.TutorialBuildingsMoveInfo, TranslateState.TutorialContinueTapAny, "Tap"),
@@ -72,7 +73,7 @@ public static class Tutorial
 		new Step(TranslateState.TutorialOfficeBuyParking, TranslateState.TutorialContinueTap, "Button", Target.PopupInfo),
 		new Step(TranslateState.TutorialOfficeBuyParking, TranslateState.TutorialContinueTap, "Button", Target.OfficeBuildings, true),
 		new Step(TranslateState.TutorialOfficeParking, TranslateState.TutorialContinueTap, "Button", Target.BuyParking, true),
-		new Step(TranslateState.TutorialOfficeParking, TranslateState.TutorialContinueBuyParking, "Bought", Target.None, true),
+		new Step(TranslateState.TutorialOfficeParking, TranslateState.TutorialContinueBuyParking, "Bought", Target.BuyParking, true),
 		// The first order
 		new Step(TranslateState.TutorialOfficeOrdersInfo, TranslateState.TutorialContinueOffice, "Select", Target.Office, false, Action.AddOrder),
 		new Step(TranslateState.TutorialOfficeOrdersInfo, TranslateState.TutorialContinueTap, "Button", Target.PopupInfo),
@@ -93,7 +94,7 @@ public static class Tutorial
 		new Step(TranslateState.TutorialOfficeBuySecondBuilding, TranslateState.TutorialContinueTap, "Button", Target.PopupInfo),
 		new Step(TranslateState.TutorialOfficeBuySecondBuilding, TranslateState.TutorialContinueTap, "Button", Target.OfficeBuildings, true),
 		new Step(TranslateState.TutorialOfficeBuyWash, TranslateState.TutorialContinueTap, "Button", Target.BuyWash, true),
-		new Step(TranslateState.TutorialOfficeBuyWash, TranslateState.TutorialContinueBuyBuilding, "Bought", Target.None, true),
+		new Step(TranslateState.TutorialOfficeBuyWash, TranslateState.TutorialContinueBuyBuilding, "Bought", Target.BuyWash, true),
 		// The car on sale: bought, repaired and washed
 		new Step(TranslateState.TutorialOfficeSalesInfo, TranslateState.TutorialContinueOffice, "Select", Target.Office, false, Action.AddSale),
 		new Step(TranslateState.TutorialOfficeSalesInfo, TranslateState.TutorialContinueTap, "Button", Target.PopupInfo),
@@ -128,14 +129,14 @@ public static class Tutorial
 		new Step(TranslateState.TutorialLicenceBuyInfo, TranslateState.TutorialContinueTap, "Button", Target.PopupInfo),
 		new Step(TranslateState.TutorialLicenceBuyInfo, TranslateState.TutorialContinueTap, "Button", Target.OfficeLicences, true),
 		new Step(TranslateState.TutorialLicence2, TranslateState.TutorialContinueTap, "Button", Target.LicenceGiant, true),
-		new Step(TranslateState.TutorialLicence2, TranslateState.TutorialContinueBuyLicence, "Bought", Target.None, true),
+		new Step(TranslateState.TutorialLicence2, TranslateState.TutorialContinueBuyLicence, "Bought", Target.LicenceGiant, true),
 		// Billboard and advertising
 		new Step(TranslateState.TutorialOfficeAdvertisingInfo, TranslateState.TutorialContinueTapAny, "Tap", Target.None, true),
 		new Step(TranslateState.TutorialOfficeAdvertisingInfo, TranslateState.TutorialContinueTap, "Button", Target.OfficeAdvertising, true, Action.CloseLicences),
 		new Step(TranslateState.TutorialOfficeBillboardInfo, TranslateState.TutorialContinueTap, "Button", Target.AdvertisingCancel, true),
 		new Step(TranslateState.TutorialOfficeBillboardInfo, TranslateState.TutorialContinueTap, "Button", Target.OfficeBuildings, true),
 		new Step(TranslateState.TutorialOfficeBillboardInfo, TranslateState.TutorialContinueTap, "Button", Target.BuyBillboard, true),
-		new Step(TranslateState.TutorialOfficeBillboardInfo, TranslateState.TutorialContinueBuyBuilding, "Bought", Target.None, true),
+		new Step(TranslateState.TutorialOfficeBillboardInfo, TranslateState.TutorialContinueBuyBuilding, "Bought", Target.BuyBillboard, true),
 		new Step(TranslateState.TutorialOfficeAdvertising, TranslateState.TutorialContinueOffice, "Select", Target.Office, false, Action.AddAdvertising),
 		new Step(TranslateState.TutorialOfficeAdvertising, TranslateState.TutorialContinueTap, "Button", Target.PopupInfo),
 		new Step(TranslateState.TutorialOfficeAdvertising, TranslateState.TutorialContinueTap, "Button", Target.OfficeAdvertising, true),

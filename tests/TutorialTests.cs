@@ -61,6 +61,19 @@ public class TutorialTests
 	}
 
 	[Fact]
+	public void ACancelledPurchaseCanBeOpenedAgain()
+	{
+		Play.Start();
+		while (Awaited() != "Bought") Act(Awaited(), Target());
+		int step = Step();
+		Press(Interface.mPanelBuy.mCancel, Interface.mPanelBuy.onClickCancel);
+		Assert.Equal(step, Step());
+		Button(Target());
+		Act("Bought", Target());
+		Assert.Equal(step + 1, Step());
+	}
+
+	[Fact]
 	public void DesktopFirstAsksForAPlayerThenWelcomes()
 	{
 		Play.Start("Main", RuntimePlatform.WindowsPlayer);

@@ -295,7 +295,7 @@ namespace UnityEngine
 		}
 
 		// Script fields are copied as the engine serialises them: public ones, references into the
-		// copied hierarchy pointing at their copies.
+		// copied hierarchy pointing at their copies, arrays and lists copied.
 		static void Rebind(Object original, Object copy, Dictionary<Object, Object> map)
 		{
 			for (Type t = original.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
@@ -306,6 +306,8 @@ namespace UnityEngine
 					Object reference = value as Object;
 					Object mapped;
 					if (reference != null && map.TryGetValue(reference, out mapped)) value = mapped;
+					else if (value is Array) value = ((Array)value).Clone();
+					else if (value is IList) value = Activator.CreateInstance(value.GetType(), value);
 					field.SetValue(copy, value);
 				}
 		}
