@@ -42,6 +42,18 @@ public class OfficeTests
 		return building;
 	}
 
+	// The reward that shows once the infos before it are dismissed, in diamonds, paid by its OK.
+	public static void Claim(int diamonds)
+	{
+		while (Info() != null) Dismiss();
+		PanelDone done = Interface.mPanelDone;
+		Assert.True(done.gameObject.activeSelf);
+		Assert.Equal(diamonds.ToString(), Find<Text>(done, "DiamondsGroup/Diamonds").text);
+		int before = Player.mDiamonds;
+		done.onClickOk();
+		Assert.Equal(before + diamonds, Player.mDiamonds);
+	}
+
 	// The top row of a panel's list.
 	public static T First<T>(Component list) where T : Component
 	{
@@ -300,13 +312,7 @@ public class OfficeTests
 		Assert.False(office.mTaskInfo.activeSelf);
 
 		Shop(BuyState.Paint);
-		while (Info() != null) Dismiss();
-		PanelDone done = Interface.mPanelDone;
-		Assert.True(done.gameObject.activeSelf);
-		Assert.Equal("10", Find<Text>(done, "DiamondsGroup/Diamonds").text);
-		int diamonds = Player.mDiamonds;
-		done.onClickOk();
-		Assert.Equal(diamonds + 10, Player.mDiamonds);
+		Claim(10);
 		Assert.Empty(Task.mList);
 	}
 

@@ -146,13 +146,7 @@ public class RulesTests
 		Play.Start("Main", RuntimePlatform.Android, Play.mData);
 		Assert.Equal(AchievementData.mList.Count, Achievement.mList.Count);
 		Play.Frames(1);
-		while (Info() != null) Dismiss();
-		PanelDone done = Interface.mPanelDone;
-		Assert.True(done.gameObject.activeSelf);
-		Assert.Equal("20", Find<Text>(done, "DiamondsGroup/Diamonds").text);
-		int diamonds = Player.mDiamonds;
-		done.onClickOk();
-		Assert.Equal(diamonds + 20, Player.mDiamonds);
+		Claim(20);
 		Assert.Equal(Helper.ToNumber(1000000), Find<Text>(Achievement.Get(AchievementState.Cash).mItem, "Count").text);
 	}
 
