@@ -19,6 +19,8 @@ public static class Host
 			GameObject.Find("/World/Street").AddComponent<Street>();
 			new GameObject("Game").AddComponent<Game>();
 			new GameObject("WorldPool").AddComponent<WorldPoolManager>();
+			// The car popup's icons of the other buildings, in the order PopupCar uses them.
+			foreach (string icon in new[] { "Workshop", "Wash", "Paint", "Tunning" }) GameObject.Find("/UI/CanvasCar/Panel/ServicesInfo/" + icon).AddComponent<UnityEngine.UI.Image>();
 			GameObject.Find("/UI/CanvasInterface").AddComponent<Interface>();
 			GameObject.Find("/UI/CanvasInterface/PanelCredits").AddComponent<PanelCredits>();
 			GameObject.Find("/UI/CanvasInterface/PanelRank").AddComponent<PanelRank>();

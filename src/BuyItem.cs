@@ -194,6 +194,9 @@ public class BuyItem : MonoBehaviour
 
     public void Bought()
     {
+        // The points of the price paid: an area's row takes the next area's price below.
+        int points = Helper.CalculatePoints(mBuy.mCash);
+
         mTopWindow.sprite = Content.GetItem("Window_Bar");
 
         Interface.SetBlackScreen(false, true);
@@ -294,7 +297,7 @@ public class BuyItem : MonoBehaviour
 
         // Points, saving and level refresh run for every purchase type, after the type-specific
         // steps.
-        Player.SetPoints(Helper.CalculatePoints(mBuy.mCash));
+        Player.SetPoints(points);
         Player.Save();
 
         BuyData.SetLevels();

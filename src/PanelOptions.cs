@@ -137,7 +137,9 @@ public class PanelOptions : Panel
 	{
 		Audio.PlayOneTime(SoundType.TouchSound);
 		HideSilent();
-		Interface.mPanelQuestion.Set(!UnityNative.IsRankConnected() ? TranslateState.QuestionGooglePlayEnable : TranslateState.QuestionGooglePlayDisable, onRankYes, onCancel);
+		bool android = Application.platform == RuntimePlatform.Android;
+		if (!UnityNative.IsRankConnected()) Interface.mPanelQuestion.Set(android ? TranslateState.QuestionGooglePlayEnable : TranslateState.QuestionGameCenterEnable, onRankYes, onCancel);
+		else Interface.mPanelQuestion.Set(android ? TranslateState.QuestionGooglePlayDisable : TranslateState.QuestionGameCenterDisable, onRankYes, onCancel);
 		Interface.mPanelQuestion.Show();
 		Interface.SetBlackScreen(true, true);
 	}

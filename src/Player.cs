@@ -146,8 +146,8 @@ public class Player {
 		Data.AddGroup("Main");
 		Data.AddData("Cash", mCash, mDiamonds);
 		Data.AddData("Player", mLevel, mPoints);
-		// Volumes are stored as whole percents, so 0.555 saves as 55 and loads back as 0.55.
-		Data.AddData("Audio", (int)(mMusic * 100.0f), (int)(mSound * 100.0f));
+		// Volumes are stored as the nearest whole percent, so 0.554 saves as 55 and loads back as 0.55.
+		Data.AddData("Audio", Mathf.FloorToInt(mMusic * 100.0f + 0.5f), Mathf.FloorToInt(mSound * 100.0f + 0.5f));
 		Data.AddData("Native", mRank, mFacebook);
 		Data.AddData("Advertising", mAdvertising, mAdvertisingInfo);
 

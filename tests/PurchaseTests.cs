@@ -86,8 +86,11 @@ public class PurchaseTests
 		Interface.mPanelOffice.ShowBuildings();
 		foreach (BuyState type in new[] { BuyState.Billboard, BuyState.Ground, BuyState.Fence, BuyState.Area })
 		{
+			int points = Achievement.mPoints.mCount;
 			Row(type).onBuy();
+			string shown = Text(Interface.mPanelBuy, "Points");
 			Interface.mPanelBuy.onClickCash();
+			Assert.Equal(shown, Helper.ToNumber(Achievement.mPoints.mCount - points));
 		}
 		Assert.Equal(1, World.mBillboards.transform.childCount);
 		Assert.Equal((10, 10), (World.mRows, World.mCols));

@@ -27,7 +27,8 @@ public class SaveTests
 		AdvertisingItem ad = Interface.mPanelOfficeAdvertising.mItems[0];
 		ad.onClick();
 		ad.Accepted();
-		Play.Seconds(12);
+		// The order car comes in at most 5 s after it is accepted and drives in for at most 8.4 s.
+		Play.Seconds(14);
 		Car car = Car.mList[0];
 		Play.Drag(car.transform.position, Building.Get(BuildingState.Workshop).transform.position);
 		Play.Tap(car.transform.position);

@@ -133,6 +133,11 @@ public class ServicesTests
 		Play.Frames(2);
 		Assert.False(rank.gameObject.activeSelf);
 		Assert.Equal(Content.mButtonRed, bar.image.sprite);
+
+		Play.Saved(RuntimePlatform.IPhonePlayer);
+		Interface.mPanelOptions.Show();
+		Interface.mPanelOptions.onRankClick();
+		Assert.Equal(Localization.Get(TranslateState.QuestionGameCenterEnable), Question());
 	}
 
 	[Fact]
@@ -144,13 +149,13 @@ public class ServicesTests
 		options.Show();
 		Assert.False(options.transform.Find("Facebook").gameObject.activeSelf);
 		Assert.True(Find<Toggle>(options, "Fullscreen/Toggle").isOn);
-		Find<Slider>(options, "Music/Slider").value = 0.25f;
+		Find<Slider>(options, "Music/Slider").value = 0.8f;
 		options.onChangeMusic();
 		Find<Slider>(options, "Sounds/Slider").value = 0.75f;
 		options.onChangeSound();
 		Find<Toggle>(options, "Fullscreen/Toggle").isOn = false;
 		options.onFullscreen();
-		Assert.Equal(0.25f, Audio.mMusic.volume);
+		Assert.Equal(0.8f, Audio.mMusic.volume);
 		Assert.Equal(0.75f, Audio.mAudio.volume);
 		Assert.False(Screen.fullScreen);
 		Assert.Equal(Player.mWindowWidth, Screen.width);
@@ -163,10 +168,16 @@ public class ServicesTests
 		Assert.False(Screen.fullScreen);
 		options = Interface.mPanelOptions;
 		options.Show();
-		Assert.Equal(0.25f, Find<Slider>(options, "Music/Slider").value);
 		Assert.Equal(0.75f, Find<Slider>(options, "Sounds/Slider").value);
 		Assert.False(Find<Toggle>(options, "Fullscreen/Toggle").isOn);
-		Assert.Equal(0.25f, Audio.mMusic.volume);
+		Assert.Equal(0.8f, Audio.mMusic.volume, 3);
+
+		// Saved and read back once more, the volume keeps its percent.
+		PlayerLoop.Quit();
+		Play.Start("Loading", RuntimePlatform.WindowsPlayer, Play.mData);
+		Play.Seconds(1.5f);
+		Interface.mPanelOptions.Show();
+		Assert.Equal(0.8f, Find<Slider>(Interface.mPanelOptions, "Music/Slider").value, 3);
 	}
 
 	[Fact]

@@ -162,6 +162,10 @@ public class WorldTests
 		Assert.Equal(car, parking.mCar);
 		Assert.True(workshop.mCanSetCar);
 		Assert.False(Interface.mPopupCar.gameObject.activeSelf);
+		// Tapped on the parking, the car's popup points at the workshop it still needs.
+		Play.Tap(parking.transform.position);
+		Assert.True(Interface.mPopupCar.gameObject.activeSelf);
+		Assert.True(Interface.mPopupCar.transform.Find("Panel/ServicesInfo/Workshop").gameObject.activeSelf);
 
 		Car other = Deliver();
 		Play.Drag(other.transform.position, workshop.transform.position);
