@@ -138,8 +138,7 @@ public class PanelOptions : Panel
 		Audio.PlayOneTime(SoundType.TouchSound);
 		HideSilent();
 		bool android = Application.platform == RuntimePlatform.Android;
-		if (!UnityNative.IsRankConnected()) Interface.mPanelQuestion.Set(android ? TranslateState.QuestionGooglePlayEnable : TranslateState.QuestionGameCenterEnable, onRankYes, onCancel);
-		else Interface.mPanelQuestion.Set(android ? TranslateState.QuestionGooglePlayDisable : TranslateState.QuestionGameCenterDisable, onRankYes, onCancel);
+		Interface.mPanelQuestion.Set(!UnityNative.IsRankConnected() ? (android ? TranslateState.QuestionGooglePlayEnable : TranslateState.QuestionGameCenterEnable) : (android ? TranslateState.QuestionGooglePlayDisable : TranslateState.QuestionGameCenterDisable), onRankYes, onCancel);
 		Interface.mPanelQuestion.Show();
 		Interface.SetBlackScreen(true, true);
 	}
