@@ -10,23 +10,22 @@ public class LocalizationChinese:Localization
 	public static void Prepare()
 	{
 		mText[1] = "管理你的汽车服务，油漆车间，洗车场和改装车。";
-		// The pieces join with no line breaks. Each feature item is set apart only by its leading
-		// dash.
+		// Each piece starts on a new line, each feature item with its leading dash.
 		mText[2] = "你爱车吗？你喜欢养车吗？" +
-					"洗车，上蜡，变换颜色车，修理—满足客人的需要！" +
-					"买二手车，把它修理好后卖掉。你想赚更多吗？观察趋势，在最畅销前把汽车重点强化一下。" +
-					"新的扰流板？特别涂漆或改装发动机？" +
-					"在Car Mechanic Manager， 一切都是可能的！" +
-					"游戏的特点：" +
-					"—8种类型的汽车" +
-					"—5种建筑物" +
-					"—14种维修服务" +
-					"—40个等级的优化" +
-					"—37项特别任务执行" +
-					"—变化的趋势系统" +
-					"—超过百万辆汽车主视觉" +
-					"—公司无限扩张" +
-					"—购买广告牌和租用广告空间";
+					"\n洗车，上蜡，变换颜色车，修理—满足客人的需要！" +
+					"\n买二手车，把它修理好后卖掉。你想赚更多吗？观察趋势，在最畅销前把汽车重点强化一下。" +
+					"\n新的扰流板？特别涂漆或改装发动机？" +
+					"\n在Car Mechanic Manager， 一切都是可能的！" +
+					"\n游戏的特点：" +
+					"\n—8种类型的汽车" +
+					"\n—5种建筑物" +
+					"\n—14种维修服务" +
+					"\n—40个等级的优化" +
+					"\n—37项特别任务执行" +
+					"\n—变化的趋势系统" +
+					"\n—超过百万辆汽车主视觉" +
+					"\n—公司无限扩张" +
+					"\n—购买广告牌和租用广告空间";
 		mText[3] = "汽车，修理，车间，改装车，油漆车间，翻新，机械师，模拟器，修好，经理";
 		// Ends in ASCII "...", which the end-punctuation check reads as '.'.
 		mText[4] = "正在加载中...";

@@ -14,26 +14,24 @@ public class LocalizationFrench : Localization
 		// GAME_PLAN is set with = before the += lines below. Because of that, calling Prepare
 		// twice rebuilds the text from scratch instead of appending a second copy.
 		mText[(int)TranslateState.Info] = "Tu aimes les voitures? Tu aimes en prendre soin?";
-		// += joins the pieces with nothing between them. Any space or line break wanted between
-		// sentences or list items has to be inside the strings themselves. For example, "soin?"
-		// followed by "Lavage" comes out as "soin?Lavage".
-		mText[(int)TranslateState.Info] += "Lavage, nettoyage, cirage, changement de peinture, réparations: satisfais tous les désirs de tes clients!";
-		mText[(int)TranslateState.Info] += "Achète des voitures d'occasion, répare-les pour les revendre ensuite.";
-		mText[(int)TranslateState.Info] += "Tu veux gagner plus? Suis les Tendances et pimpe les voitures avant de les revendre.";
-		mText[(int)TranslateState.Info] += "Nouveaux spoilers? Peinture spéciale? Ou peut-être la personnalisation du moteur?";
-		mText[(int)TranslateState.Info] += "Avec Car Mechanic Manager tout ça devient possible!";
-		mText[(int)TranslateState.Info] += "Caractéristiques du jeu:";
+		// Each += piece starts on a new line, so "soin?" and "Lavage" come out on two lines.
+		mText[(int)TranslateState.Info] += "\nLavage, nettoyage, cirage, changement de peinture, réparations: satisfais tous les désirs de tes clients!";
+		mText[(int)TranslateState.Info] += "\nAchète des voitures d'occasion, répare-les pour les revendre ensuite.";
+		mText[(int)TranslateState.Info] += "\nTu veux gagner plus? Suis les Tendances et pimpe les voitures avant de les revendre.";
+		mText[(int)TranslateState.Info] += "\nNouveaux spoilers? Peinture spéciale? Ou peut-être la personnalisation du moteur?";
+		mText[(int)TranslateState.Info] += "\nAvec Car Mechanic Manager tout ça devient possible!";
+		mText[(int)TranslateState.Info] += "\nCaractéristiques du jeu:";
 		// The feature list lines are appended in this order, and the text shows them in the same
 		// order.
-		mText[(int)TranslateState.Info] += "- 8 modèles de voitures";
-		mText[(int)TranslateState.Info] += "- 5 types de bâtiments";
-		mText[(int)TranslateState.Info] += "- 14 types de services";
-		mText[(int)TranslateState.Info] += "- 40 niveaux d'amélioration";
-		mText[(int)TranslateState.Info] += "- 37 Missions spéciales à réaliser";
-		mText[(int)TranslateState.Info] += "- système des Tendances changeantes";
-		mText[(int)TranslateState.Info] += "- plus d'un million de combinaisons visuelles des voitures";
-		mText[(int)TranslateState.Info] += "- possibilités illimitées du développement de ton entreprise";
-		mText[(int)TranslateState.Info] += "- achat de panneaux d'affichage et location d'espaces publicitaires";
+		mText[(int)TranslateState.Info] += "\n- 8 modèles de voitures";
+		mText[(int)TranslateState.Info] += "\n- 5 types de bâtiments";
+		mText[(int)TranslateState.Info] += "\n- 14 types de services";
+		mText[(int)TranslateState.Info] += "\n- 40 niveaux d'amélioration";
+		mText[(int)TranslateState.Info] += "\n- 37 Missions spéciales à réaliser";
+		mText[(int)TranslateState.Info] += "\n- système des Tendances changeantes";
+		mText[(int)TranslateState.Info] += "\n- plus d'un million de combinaisons visuelles des voitures";
+		mText[(int)TranslateState.Info] += "\n- possibilités illimitées du développement de ton entreprise";
+		mText[(int)TranslateState.Info] += "\n- achat de panneaux d'affichage et location d'espaces publicitaires";
 		// A single comma-separated string. Keep the commas if the entries are meant to stay
 		// separate.
 		mText[(int)TranslateState.Keys] = "voitures, réparation, garage, personnalisation, cabine de peinture, rénovation, mécanicien, simulate";

@@ -16,24 +16,23 @@ public class LocalizationGerman : Localization {
         // be large enough to hold that index.
         Localization.mText[1] = "Leite einen Autoservice, eine Lackiererei, eine Waschanlage oder tune Autos.";
         Localization.mText[2] = "Liebst du Autos? Beschäftigst du dich gerne damit?";
-        // Each += appends directly to the previous text with no space or line break, so any
-        // separation between these sentences must already be in the fragments themselves.
-        // Inserting or reordering a fragment changes the whole description at index 2.
-        Localization.mText[2] += "Waschen, Putzen, Einwachsen, Änderung der Lackfarbe, Reparaturen – erfülle alle Wünsche der Kunden!";
-        Localization.mText[2] += "Kauf gebrauchte Autos, repariere sie und verkaufe.";
-        Localization.mText[2] += "Willst du mehr verdienen? Folge den Trends und tune Autos vor dem Verkauf.";
-        Localization.mText[2] += "Neuer Spoiler? Spezielles Lackieren? Oder Motortuning?";
-        Localization.mText[2] += "Im Car Mechanic Manager ist  all dies möglich!";
-        Localization.mText[2] += "Eigenschaften des Spiels:";
-        Localization.mText[2] += "- 8 Autotypen";
-        Localization.mText[2] += "- 5 Gebäudearten";
-        Localization.mText[2] += "- 14 Dienstleistungsarten";
-        Localization.mText[2] += "- 40 Tuningstufen";
-        Localization.mText[2] += "- 37 spezielle Aufgaben";
-        Localization.mText[2] += "- ein System der sich ändernden Trends";
-        Localization.mText[2] += "- über ein Million visuelle Autokombinationen";
-        Localization.mText[2] += "- unbegrenzte Möglichkeit des Firmenausbaus";
-        Localization.mText[2] += "- Kauf von Billboards und Vermieten von Werbeflächen";
+        // Each += fragment starts on a new line. Inserting or reordering a fragment changes the
+        // whole description at index 2.
+        Localization.mText[2] += "\nWaschen, Putzen, Einwachsen, Änderung der Lackfarbe, Reparaturen – erfülle alle Wünsche der Kunden!";
+        Localization.mText[2] += "\nKauf gebrauchte Autos, repariere sie und verkaufe.";
+        Localization.mText[2] += "\nWillst du mehr verdienen? Folge den Trends und tune Autos vor dem Verkauf.";
+        Localization.mText[2] += "\nNeuer Spoiler? Spezielles Lackieren? Oder Motortuning?";
+        Localization.mText[2] += "\nIm Car Mechanic Manager ist  all dies möglich!";
+        Localization.mText[2] += "\nEigenschaften des Spiels:";
+        Localization.mText[2] += "\n- 8 Autotypen";
+        Localization.mText[2] += "\n- 5 Gebäudearten";
+        Localization.mText[2] += "\n- 14 Dienstleistungsarten";
+        Localization.mText[2] += "\n- 40 Tuningstufen";
+        Localization.mText[2] += "\n- 37 spezielle Aufgaben";
+        Localization.mText[2] += "\n- ein System der sich ändernden Trends";
+        Localization.mText[2] += "\n- über ein Million visuelle Autokombinationen";
+        Localization.mText[2] += "\n- unbegrenzte Möglichkeit des Firmenausbaus";
+        Localization.mText[2] += "\n- Kauf von Billboards und Vermieten von Werbeflächen";
         Localization.mText[3] = "Autos, Reparatur, Werkstatt, Tuning, Renovierung, Mechaniker, Simulator, fix it, Manager";
         Localization.mText[4] = "Wird geladen…";
         // "%v" marks where a single runtime value is inserted. Keep the marker exactly as written

@@ -18,21 +18,21 @@ public class LocalizationPolish : Localization
         // This first assignment must come before those appends, or they would add onto a stale
         // value.
         mText[2] = "Kochasz samochody? Lubisz się nimi zajmować?";
-        mText[2] += "Mycie, czyszczenie, woskowanie, zmiana koloru lakieru, naprawy – spełnij wszystkie życzenia klientów!";
-        mText[2] += "Kupuj używane samochody, naprawiaj je i sprzedawaj.";
-        mText[2] += "Chcesz zarobić więcej? Sprawdzaj Trendy i podrasuj samochody przed sprzedażą.";
-        mText[2] += "Nowe spoilery? Specjalne malowanie? A może tuning silnika?";
-        mText[2] += "W Car Mechanic Manager to wszystko jest możliwe!";
-        mText[2] += "Cechy gry:";
-        mText[2] += "- 8 typów samochodów";
-        mText[2] += "- 5 rodzajów budynków";
-        mText[2] += "- 14 rodzajów serwisów";
-        mText[2] += "- 40 poziomów ulepszeń";
-        mText[2] += "- 37 specjalnych Zadań do wykonania";
-        mText[2] += "- system zmieniających się Trendów";
-        mText[2] += "- ponad milion kombinacji wizualnych samochodów";
-        mText[2] += "- nieograniczona możliwość rozbudowy firmy";
-        mText[2] += "- zakup billboardów i wynajmowanie powierzchni reklamowych";
+        mText[2] += "\nMycie, czyszczenie, woskowanie, zmiana koloru lakieru, naprawy – spełnij wszystkie życzenia klientów!";
+        mText[2] += "\nKupuj używane samochody, naprawiaj je i sprzedawaj.";
+        mText[2] += "\nChcesz zarobić więcej? Sprawdzaj Trendy i podrasuj samochody przed sprzedażą.";
+        mText[2] += "\nNowe spoilery? Specjalne malowanie? A może tuning silnika?";
+        mText[2] += "\nW Car Mechanic Manager to wszystko jest możliwe!";
+        mText[2] += "\nCechy gry:";
+        mText[2] += "\n- 8 typów samochodów";
+        mText[2] += "\n- 5 rodzajów budynków";
+        mText[2] += "\n- 14 rodzajów serwisów";
+        mText[2] += "\n- 40 poziomów ulepszeń";
+        mText[2] += "\n- 37 specjalnych Zadań do wykonania";
+        mText[2] += "\n- system zmieniających się Trendów";
+        mText[2] += "\n- ponad milion kombinacji wizualnych samochodów";
+        mText[2] += "\n- nieograniczona możliwość rozbudowy firmy";
+        mText[2] += "\n- zakup billboardów i wynajmowanie powierzchni reklamowych";
         // A comma-separated keyword list for the store listing, not on-screen text.
         mText[3] = "samochód, napraw, warsztat, tuning, pomaluj, mechanik, symulator, fix it, menadżer";
         mText[4] = "Ładowanie...";

@@ -27,26 +27,22 @@ public class LocalizationRussian : Localization {
 		// appends with +=. Placing an append before this line would glue the new text onto the old
 		// text.
 		Localization.mText[ 2 ] = "Любишь автомобили? Любишь ими заниматься?";
-		// The pieces of slot 2 are joined exactly as written, with no space or newline added
-		// between them. Any break between sentences or list items has to be inside the string
-		// itself. As it stands, each "- " item follows the previous text directly.
-		Localization.mText[ 2 ] += "Мойка, чистка, вощение, изменение цвета лакировки, починки - выполняй все пожелания клиентов!";
-		Localization.mText[ 2 ] += "Покупай подержанные автомобили, чини их и продавай.";
-		Localization.mText[ 2 ] += "Ты хочешь заработать больше денег? Следи за Трендами и обнови автомобили перед продажей.";
-		Localization.mText[ 2 ] += "Новые спойлеры? Специальная окраска? Или тюнинг двигателя?";
-		Localization.mText[ 2 ] += "В Car Mechanic Manager это возможно!";
-		Localization.mText[ 2 ] += "Качества игры:";
-		// This list entry has no leading "- ", unlike the items after it. Since the pieces are
-		// joined as written, it runs straight on from the previous piece.
-		Localization.mText[ 2 ] += "8 типов автомобилей";
-		Localization.mText[ 2 ] += "- 5 видов зданий";
-		Localization.mText[ 2 ] += "- 14 видов услуг";
-		Localization.mText[ 2 ] += "- 40 уровней улучшений";
-		Localization.mText[ 2 ] += "- 37 специальных Задач для выполнения";
-		Localization.mText[ 2 ] += "- система меняющихся Трендов";
-		Localization.mText[ 2 ] += "- более миллиона комбинаций визуальных автомобилей";
-		Localization.mText[ 2 ] += "- неограниченная возможность развития компании";
-		Localization.mText[ 2 ] += "- покупка билбордов и наем рекламных площадей";
+		// Each piece of slot 2 starts on a new line, each list item with "- ".
+		Localization.mText[ 2 ] += "\nМойка, чистка, вощение, изменение цвета лакировки, починки - выполняй все пожелания клиентов!";
+		Localization.mText[ 2 ] += "\nПокупай подержанные автомобили, чини их и продавай.";
+		Localization.mText[ 2 ] += "\nТы хочешь заработать больше денег? Следи за Трендами и обнови автомобили перед продажей.";
+		Localization.mText[ 2 ] += "\nНовые спойлеры? Специальная окраска? Или тюнинг двигателя?";
+		Localization.mText[ 2 ] += "\nВ Car Mechanic Manager это возможно!";
+		Localization.mText[ 2 ] += "\nКачества игры:";
+		Localization.mText[ 2 ] += "\n- 8 типов автомобилей";
+		Localization.mText[ 2 ] += "\n- 5 видов зданий";
+		Localization.mText[ 2 ] += "\n- 14 видов услуг";
+		Localization.mText[ 2 ] += "\n- 40 уровней улучшений";
+		Localization.mText[ 2 ] += "\n- 37 специальных Задач для выполнения";
+		Localization.mText[ 2 ] += "\n- система меняющихся Трендов";
+		Localization.mText[ 2 ] += "\n- более миллиона комбинаций визуальных автомобилей";
+		Localization.mText[ 2 ] += "\n- неограниченная возможность развития компании";
+		Localization.mText[ 2 ] += "\n- покупка билбордов и наем рекламных площадей";
 		// This slot holds a single comma-separated list of search keywords. Some English terms are
 		// kept as they are because they are search words rather than interface text.
 		Localization.mText[ 3 ] = "автомобили, починка, мастерская, тюнинг, ремонт, механик, игра-имитатор, fix it, менеджер";

@@ -23,25 +23,23 @@ public class LocalizationSpanish : Localization {
 		// The first piece uses = so that running Prepare again starts entry 2 fresh instead of
 		// adding to the old text.
 		mText[2]							="¿Eres un apasionado de los coches? ¿Te gusta tunearlos?";
-		// += joins the pieces with nothing between them. Any space or line break between sentences
-		// has to be inside the strings themselves.
-		mText[2]							+="Lávalos, dales cera, cámbiales la pintura, y repáralos. ¡Cumple los deseos de tus clientes!";
-		mText[2]							+="Compra coches viejos, repáralos y véndelos.";
-		mText[2]							+="¿Quieres ganar más dinero? Entérate de las tendencias más actuales y tunea los coches antes de venderlos.";
-		mText[2]							+="¿Alerones nuevos? ¿Pntura especial? ¿Le cambiamos el motor?";
-		mText[2]							+="¡En Car Mechanic Manager puedes hacer eso y mucho más!";
-		// The feature list below is built the same way. Its "- " bullets only sit on separate
-		// lines if line breaks are added inside the strings.
-		mText[2]							+="Características del juego:";
-		mText[2]							+="- 8 tipos de coches";
-		mText[2]							+="- 5 tipos de edificios";
-		mText[2]							+="- 14 clases de servicios";
-		mText[2]							+="- 40 niveles de mejoras";
-		mText[2]							+="- 37 tareas especiales";
-		mText[2]							+="- Sistema de cambio de tendencias";
-		mText[2]							+="- Más de un millón de combinaciones posibles";
-		mText[2]							+="- Ampliacion de la empresa sin límites";
-		mText[2]							+="- Compra y alquiler de vallas publicitarias";
+		// Each += piece starts on a new line.
+		mText[2]							+="\nLávalos, dales cera, cámbiales la pintura, y repáralos. ¡Cumple los deseos de tus clientes!";
+		mText[2]							+="\nCompra coches viejos, repáralos y véndelos.";
+		mText[2]							+="\n¿Quieres ganar más dinero? Entérate de las tendencias más actuales y tunea los coches antes de venderlos.";
+		mText[2]							+="\n¿Alerones nuevos? ¿Pntura especial? ¿Le cambiamos el motor?";
+		mText[2]							+="\n¡En Car Mechanic Manager puedes hacer eso y mucho más!";
+		// The feature list below is built the same way, a "- " bullet a line.
+		mText[2]							+="\nCaracterísticas del juego:";
+		mText[2]							+="\n- 8 tipos de coches";
+		mText[2]							+="\n- 5 tipos de edificios";
+		mText[2]							+="\n- 14 clases de servicios";
+		mText[2]							+="\n- 40 niveles de mejoras";
+		mText[2]							+="\n- 37 tareas especiales";
+		mText[2]							+="\n- Sistema de cambio de tendencias";
+		mText[2]							+="\n- Más de un millón de combinaciones posibles";
+		mText[2]							+="\n- Ampliacion de la empresa sin límites";
+		mText[2]							+="\n- Compra y alquiler de vallas publicitarias";
 		
 		mText[3]							="coches, reparación, taller, tuning, pintura, reparación, mecánico, simulador, repararlo, el propieta";
 		

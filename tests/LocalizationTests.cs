@@ -23,6 +23,9 @@ public class LocalizationTests
 				for (int i = (int)TranslateState.Empty + 1; i < (int)TranslateState.Count; i++)
 					Assert.True(Localization.mText[i] != "???", language + " has no text for " + (TranslateState)i);
 				Assert.Equal(string.Empty, Localization.Get(TranslateState.None));
+				// The game's description: a line a sentence, and a dash before each of its nine features.
+				string[] lines = Localization.Get(TranslateState.Info).Split('\n');
+				Assert.Equal(9, Array.FindAll(lines, line => "-–—".IndexOf(line[0]) != -1).Length);
 			}
 		}
 		finally
