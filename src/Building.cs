@@ -598,6 +598,7 @@ public class Building : MonoBehaviour
 	public void Destroy()
 	{
 		mList.Remove(this);
+		mWithServices.Remove(this);
 		World.ClearAssign(this);
 		PoolManager.DestroyBuilding(gameObject);
 	}

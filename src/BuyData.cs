@@ -27,10 +27,11 @@ public class BuyData
 		mLevel = level;
 		mBaseLevel = level;
 
-		// Area pricing needs World ready when Init runs.
+		// Area pricing needs World ready when Init runs. The entry is not in mList yet, so it is
+		// priced here, as SetAreaPrice does.
 		if(mType == BuyState.Area)
 		{
-			SetAreaPrice();
+			mCash = mBaseCash + (mBaseCash * World.GetEnlargement());
 		}
 	}
 

@@ -23,6 +23,7 @@ public class Car : MonoBehaviour {
 	private SpriteRenderer mSpoiler;
 	private SpriteRenderer mDirt;
 	private SpriteRenderer[] mRim = new SpriteRenderer[2];
+	private Sprite[] mRimBase = new Sprite[2];
 	private Slider mUIWorkingProgress;
 	private GameObject mLocatorUI;
 	private CarInfo mInfo;
@@ -73,6 +74,8 @@ public class Car : MonoBehaviour {
 		mGraffiti.enabled = false;
 		mRim [0] = transform.Find ("Rim1").GetComponent<SpriteRenderer> ();
 		mRim [1] = transform.Find ("Rim2").GetComponent<SpriteRenderer> ();
+		mRimBase [0] = mRim [0].sprite;
+		mRimBase [1] = mRim [1].sprite;
 
 		mLayer = mBase.sortingLayerID;
 
@@ -132,6 +135,10 @@ public class Car : MonoBehaviour {
 			SetItem (mSpoiler, Helper.ToColor (mOrder.mCarView [7]));
 		} else {
 			mSpoiler.enabled = false;
+		}
+		// Tuned rims, or the model's own when slot 6 is -1.
+		for (int i = 0; i < 2; i++) {
+			mRim [i].sprite = (mOrder.mCarView [6] != -1) ? Content.mCarRims [mOrder.mCarView [0]] [mOrder.mCarView [6]] : mRimBase [i];
 		}
 		// CarView slot 8 is 1 when the car is dirty.
 		mDirt.enabled = (mOrder.mCarView [8] == 1) ? true : false;
@@ -659,7 +666,8 @@ public class Car : MonoBehaviour {
 							break;
 						}
 						// StartService resets progress to zero, so the saved percent is restored
-						// after it.
+						// after it. The car is drawn as saved first, as the service starts from that look.
+						car.SetView ();
 						car.StartService (workService, item.GetInt (1), item.GetInt (2));
 						car.mUIWorkingProgress.value = item.GetInt (3) / 100f;
 						break;
@@ -685,7 +693,9 @@ public class Car : MonoBehaviour {
 					// no building, is new
 					Street.mCarsNew.Add (car);
 				}
-				car.SetView ();
+				if (car.mService == null) {
+					car.SetView ();
+				}
 
 				break;
 			case "CarNew":

@@ -100,7 +100,7 @@ public class CarChooseItem : MonoBehaviour
         // between tiles.
         Set(type, index, color, car, Content.mDetails[0], Color.white, clientChoose);
 
-        mCar.SetDetail(car.mOrder.mCarView[0], 0, Color.white);
+        mCar.SetDetail(car.mOrder.mCarView[0], 0, color);
     }
 
     public void SetDetailKind(Car car, int index)

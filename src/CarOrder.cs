@@ -184,9 +184,7 @@ public class CarOrder
 		mCarWant[(int) CarPart.Graffiti] = Helper.RandomAvoid (CarView.mGraffitis, mCarView[(int)CarPart.Graffiti]);
 		mCarWant[(int) CarPart.GraffitiColor] = Helper.RandomColorAvoid ( CarView.mColors, mCarWant[(int)CarPart.Color], mCarWant[(int)CarPart.DetailColor], mCarView[(int)  CarPart.GraffitiColor] );
 		mCarWant[(int) CarPart.Rim] = Helper.RandomAvoid (CarView.mRims, mCarView[(int)CarPart.Rim]);
-		// The spoiler avoids the current body colour, where the other parts avoid the wanted
-		// colour.
-		mCarWant[(int) CarPart.Spoiler] = Helper.RandomColorAvoid ( CarView.mColors, mCarView[(int)CarPart.Color], mCarWant[(int)CarPart.DetailColor], mCarWant[(int)CarPart.GraffitiColor], mCarView[(int) CarPart.Spoiler]);
+		mCarWant[(int) CarPart.Spoiler] = Helper.RandomColorAvoid ( CarView.mColors, mCarWant[(int)CarPart.Color], mCarWant[(int)CarPart.DetailColor], mCarWant[(int)CarPart.GraffitiColor], mCarView[(int) CarPart.Spoiler]);
 	}
 
 	public void ServicesSort()

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using System;
 
 /// <summary>
-/// Draws a car from its look array: body colour, detail, graffiti, spoiler and dirt layers.
+/// Draws a car from its look array: body colour, detail, graffiti, rims, spoiler and dirt layers.
 /// </summary>
 public class CarView : MonoBehaviour 
 {
@@ -21,6 +21,8 @@ public class CarView : MonoBehaviour
 	public int mCarState = -1;
 	[NonSerialized]
 	public Image[] mWheels = new Image[2];
+	[NonSerialized]
+	public Sprite[] mWheelsBase = new Sprite[2];
 
 	public static int mDetails = 7;
 	public static int mGraffitis = 6;
@@ -40,6 +42,8 @@ public class CarView : MonoBehaviour
 
 		mWheels [0] = transform.Find ("Rim1").GetComponent<Image> ();
 		mWheels [1] = transform.Find ("Rim2").GetComponent<Image> ();
+		mWheelsBase [0] = mWheels [0].sprite;
+		mWheelsBase [1] = mWheels [1].sprite;
 	}
 
 	/// <summary>
@@ -70,6 +74,7 @@ public class CarView : MonoBehaviour
 		else
 			mSpoiler.gameObject.SetActive (false);
 
+		SetRim (data [(int)CarPart.Car], data [(int)CarPart.Rim]);
 
 		// Only 0 hides dirt; any other value shows it.
 		if (data [(int)CarPart.Dirt] == 0)
@@ -106,8 +111,13 @@ public class CarView : MonoBehaviour
 		SetItem (mSpoiler, color);
 	}
 
+	/// <summary>
+	/// Index -1 puts back the model's own rims.
+	/// </summary>
 	public void SetRim(int car, int index)
 	{
+		for (int i = 0; i < 2; i++)
+			mWheels [i].sprite = index != -1 ? Content.mCarRims [car] [index] : mWheelsBase [i];
 	}
 
 	public void SetItem (Image image, Sprite sprite, Color color)
@@ -203,7 +213,7 @@ public class CarView : MonoBehaviour
 
 		ret [(int)CarPart.Rim] = 0;
 
-		ret [(int)CarPart.Spoiler] = 1;
+		ret [(int)CarPart.Spoiler] = mColors[1];
 		ret [(int)CarPart.Dirt] = 0;
 
 		return ret;

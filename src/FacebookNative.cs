@@ -224,8 +224,7 @@ public class FacebookNative : MonoBehaviour
         if (!IsConnected())
             return;
 
-        // Friends are appended without clearing mFriends, so calling this twice duplicates every
-        // friend.
+        // The answer replaces the friends list, so asking again doesn't duplicate it.
         FB.API("/me?fields=friends.limit(100).fields(id,first_name,last_name)", HttpMethod.GET, new FacebookDelegate(RequestFriendsCallback));
     }
 
@@ -237,6 +236,8 @@ public class FacebookNative : MonoBehaviour
             //Lê as informações da lista
             Dictionary<string, object> data;
             data = Facebook.MiniJSON.Json.Deserialize(result.Text) as Dictionary<string, object>;
+
+            mFriends.Clear();
 
             List<object> friends = new List<object>();
 

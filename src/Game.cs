@@ -215,7 +215,7 @@ public class Game : MonoBehaviour
 		
 		// Escape is accepted even while an interface panel is open. The return below skips only
 		// the world input.
-		if (Input.GetKey(KeyCode.Escape)) Interface.mPanelQuit.Show();
+		if (Input.GetKeyDown(KeyCode.Escape)) Interface.mPanelQuit.Show();
 		
 		// While a panel is open or the "done" screen shows, the world gets no zoom, pan or drag.
 		if (Interface.mActive || Interface.ShowDone()) return;
@@ -304,7 +304,7 @@ public class Game : MonoBehaviour
 
 						Tutorial.SetNext("DragCar");
 					}
-					else if (mBuildingMoving && mBuildingMoveSelected != null)
+					else if (mBuildingMoving && mBuildingMoveSelected != null && mBuildingMoveSelected == mBuildingSelected)
 					{
 						GameObject groundOver = GetGround();
 						// The building is moved only when the finger crosses into a different

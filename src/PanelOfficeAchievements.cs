@@ -43,9 +43,8 @@ public class PanelOfficeAchievements : Panel
         // to the lower. For example, the third item goes at x = 1 * (width + 20) in the upper row.
         rect_transform.localPosition = new Vector3((mItems.childCount - 1) / 2 * (rect_transform.sizeDelta.x + 20), mItems.childCount % 2 == 0 ? -rect_transform.sizeDelta.y * 0.5f - 10 : rect_transform.sizeDelta.y * 0.5f + 10, 0);
         rect_transform.localScale = Vector3.one;
-        // Content width is the number of full columns, so with an odd item count the last column
-        // is not yet added to the width.
-        mRectItems.sizeDelta = new Vector2(mItems.childCount / 2 * (rect_transform.sizeDelta.x + 20), mRectItems.sizeDelta.y);
+        // Content width is the number of columns, a last column with one item included.
+        mRectItems.sizeDelta = new Vector2((mItems.childCount + 1) / 2 * (rect_transform.sizeDelta.x + 20), mRectItems.sizeDelta.y);
     }
 
     public override void Hide() //Скрыть

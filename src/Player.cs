@@ -34,10 +34,9 @@ public class Player {
 
 	public static void Init() {
 
-		// Starting balances near int.MaxValue; any positive SetCash or SetDiamonds call can
-		// overflow these and wrap negative.
-		mCash 		        = 2123456789;
-		mDiamonds 	        = 2123456789;
+		// A new game starts with what the walkthrough's purchases need and no diamonds.
+		mCash 		        = 20000;
+		mDiamonds 	        = 0;
 		mLevel 		        = 1;
 		mPoints 	        = 0;
 		mPointsLevelUp      = 0;

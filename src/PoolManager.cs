@@ -268,8 +268,8 @@ public class PoolManager {
 		item.transform.SetParent(parent, false);
 		item.transform.localScale    = Vector3.one;
 		item.transform.localPosition = Vector3.zero;
-		// Strips the Unity clone suffix so names stay stable; the named overload relies on this to
-		// match prefabs.
+		// Strips the Unity clone suffix so names stay stable; the named overload gives each object
+		// the name it is matched by.
 		item.name                    = item.name.Replace("(Clone)", string.Empty);
 
 		return item;
@@ -294,7 +294,7 @@ public class PoolManager {
 		item.transform.SetParent(parent, false);
 		item.transform.localScale    = Vector3.one;
 		item.transform.localPosition = Vector3.zero;
-		item.name                    = item.name.Replace("(Clone)", string.Empty);
+		item.name                    = name;
 
 		return item;
 	}

@@ -193,8 +193,8 @@ public class PopupCar : Popup
             
         GameObject item = PoolManager.CreateCarServiceIcon(mServices);
         item.GetComponent<CarServiceIcon>().Set(mCar, service);
-        // Shifts the row left by half its width so far; e.g. after two 50-wide icons pos is 120
-        // and the row moves to -60.
+        // Shifts the row left by half the distance to this icon, centring the icons placed so far;
+        // e.g. a third 50-wide icon comes at pos 120 and the row moves to -60.
         mServices.GetComponent<RectTransform>().localPosition = new Vector3((-pos) / 2, mServices.localPosition.y, 0);
         RectTransform rect = item.GetComponent<RectTransform>();
         rect.localPosition = new Vector3((float)pos, 40, 0);

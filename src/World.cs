@@ -527,6 +527,7 @@ public class World
 
     public static void SetFence(FenceState type)
     {
+        mFenceType = type;
         foreach (SpriteRenderer sr in mFenceList)
         {
             if (sr.gameObject.name == "F_0")

@@ -150,6 +150,8 @@ public class PurchaseTests
 		Assert.Equal("5%", Text(panel, "Speed"));
 		Assert.Equal(4, panel.transform.Find("Items").childCount);
 
+		// A new game has no diamonds: these were earned in play.
+		Player.SetDiamonds(100);
 		int cash = Player.mCash, diamonds = Player.mDiamonds;
 		panel.onUpgrade();
 		Assert.True(Interface.mPanelUpgrade.gameObject.activeSelf);
@@ -224,6 +226,7 @@ public class PurchaseTests
 		OpenOffice();
 		Interface.mPanelOffice.ShowSales();
 		CarSaleItem sale = Interface.mPanelOfficeSales.mItems[0];
+		Player.SetDiamonds(100);
 		int diamonds = Player.mDiamonds;
 		sale.onClick();
 		Assert.Equal(Localization.Get(Licence.GetName((CarState)sale.mOrder.mCarView[0])), Text(Interface.mPanelBuyCar, "Title"));

@@ -102,6 +102,13 @@ public class RulesTests
 		Icon(car, ServiceState.PaintColor).onClick();
 		Play.Seconds(0.2f);
 		Assert.True(Pick());
+		// Saved a quarter of the way, the paint goes on from the car's own colour.
+		Wait(5);
+		Game.Save();
+		Play.Start("Main", RuntimePlatform.Android, Play.mData);
+		car = Assert.Single(Car.mList);
+		float done = car.mUIWorking.transform.Find("Slider").GetComponent<Slider>().value;
+		Assert.Equal(Color.Lerp(Helper.ToColor(car.mOrder.mCarView[1]), Helper.ToColor(wish[1]), done), car.transform.Find("Color").GetComponent<SpriteRenderer>().color);
 		Wait(21);
 		Assert.Equal(wish[1], car.mOrder.mCarView[1]);
 		Play.Tap(car.transform.position);
@@ -121,10 +128,22 @@ public class RulesTests
 		Car car = Arrive(workshop);
 		Serve(car, ServiceState.WorkshopWheel);
 		Play.Drag(car.transform.position, paint.transform.position);
+		// Each colour tile shows the detail in its own colour.
+		Icon(car, ServiceState.PaintDetail).onClick();
+		Play.Seconds(0.2f);
+		Transform tiles = Interface.mPanelCarChoose.transform.Find("ItemsNext/Viewport/Panel");
+		for (int i = 0; i < tiles.childCount; i++)
+			Assert.Equal(CarView.GetColor(i), tiles.GetChild(i).Find("Car").GetChild(0).Find("Detail").GetComponent<Image>().color);
+		Interface.mPanelCarChoose.Hide();
 		foreach (ServiceState service in new[] { ServiceState.PaintColor, ServiceState.PaintDetail, ServiceState.PaintGraffiti }) Serve(car, service);
 		Play.Drag(car.transform.position, tunning.transform.position);
 		Serve(car, ServiceState.TunningRim);
 		Serve(car, ServiceState.TunningSpoiler);
+		// Started again, the car has the rims it was given.
+		Game.Save();
+		Play.Start("Main", RuntimePlatform.Android, Play.mData);
+		car = Assert.Single(Car.mList);
+		Assert.Same(Content.mCarRims[car.mOrder.mCarView[0]][car.mOrder.mCarView[6]], car.transform.Find("Rim1").GetComponent<SpriteRenderer>().sprite);
 		int price = car.mOrder.mCash, cash = Player.mCash;
 
 		Play.Tap(car.transform.position);
@@ -154,6 +173,8 @@ public class RulesTests
 	public void TheBuildingsBadgeCountsWhatTheShopOffers()
 	{
 		Play.Saved();
+		// Money for every row, so each row on offer is one the player can buy.
+		Player.SetCash(100000);
 		Shop(BuyState.Ground);
 		Play.Tap(Building.Get(BuildingState.Office).transform.position);
 		Interface.mPopupBuilding.ShowPanel();

@@ -17,7 +17,9 @@ public class StartTests
 		Assert.True(Tutorial.mActive);
 		Assert.Single(Building.mList);
 		Assert.Equal(BuildingState.Office, Building.mList[0].mData.mType);
-		Assert.Equal(Helper.ToNumber(Player.mCash), Interface.mCash.text);
+		// The new game's money, which the walkthrough's purchases spend.
+		Assert.Equal(Helper.ToNumber(20000), Interface.mCash.text);
+		Assert.Equal(Helper.ToNumber(0), Interface.mDiamonds.text);
 	}
 
 	[Fact]
@@ -89,10 +91,12 @@ public class StartTests
 		int cash = Player.mCash;
 		Input.SetKey(KeyCode.Escape, true);
 		Play.Frames(1);
-		Input.SetKey(KeyCode.Escape, false);
 		Assert.True(Interface.mPanelQuit.gameObject.activeSelf);
 		Assert.Equal(Localization.Get(TranslateState.QuestionQuit), Interface.mPanelQuit.transform.Find("Question").GetComponent<Text>().text);
+		// A held key asks once: the No stands while it is still down.
 		Interface.mPanelQuit.onClickNo();
+		Play.Frames(2);
+		Input.SetKey(KeyCode.Escape, false);
 		Assert.False(Interface.mPanelQuit.gameObject.activeSelf);
 		Assert.False(Application.quitRequested);
 

@@ -218,6 +218,16 @@ public class WorldTests
 		Assert.Equal(7, parking.mRow);
 		Assert.Equal(8, parking.mCol);
 		Assert.Equal(parking, World.mArea[8, 8]);
+
+		// A drag that starts on another building pans the world and leaves this one in place.
+		Play.Tap(parking.transform.position);
+		Interface.mPopupBuilding.ShowMove();
+		Vector3 world = World.mWorld.transform.position;
+		Play.Drag(Cell(1, 1), Cell(1, 1) + new Vector3(1, 0, 0));
+		Play.Tap(Empty);
+		Assert.Equal(8, parking.mCol);
+		Assert.Equal(parking, World.mArea[8, 8]);
+		Assert.NotEqual(world, World.mWorld.transform.position);
 	}
 
 	[Fact]

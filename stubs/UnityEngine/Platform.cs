@@ -96,6 +96,7 @@ namespace UnityEngine
 		static bool[] mButtons = new bool[3];
 		static bool[] mButtonsLast = new bool[3];
 		static HashSet<KeyCode> mKeys = new HashSet<KeyCode>();
+		static HashSet<KeyCode> mKeysLast = new HashSet<KeyCode>();
 		static Dictionary<string, float> mAxes = new Dictionary<string, float>();
 		static Touch[] mTouches = new Touch[0];
 
@@ -104,7 +105,7 @@ namespace UnityEngine
 
 		public static bool GetMouseButton(int button) { return mButtons[button]; }
 		public static bool GetMouseButtonDown(int button) { return mButtons[button] && !mButtonsLast[button]; }
-		public static bool GetKey(KeyCode key) { return mKeys.Contains(key); }
+		public static bool GetKeyDown(KeyCode key) { return mKeys.Contains(key) && !mKeysLast.Contains(key); }
 
 		public static float GetAxis(string axisName)
 		{
@@ -126,6 +127,7 @@ namespace UnityEngine
 		internal static void EndFrame()
 		{
 			Array.Copy(mButtons, mButtonsLast, mButtons.Length);
+			mKeysLast = new HashSet<KeyCode>(mKeys);
 		}
 
 		internal static void Reset()
@@ -133,6 +135,7 @@ namespace UnityEngine
 			mButtons = new bool[3];
 			mButtonsLast = new bool[3];
 			mKeys.Clear();
+			mKeysLast.Clear();
 			mAxes.Clear();
 			mTouches = new Touch[0];
 			mousePosition = Vector3.zero;
