@@ -11,7 +11,7 @@ public class LocalizationFrench : Localization
 		// Each line replaces whatever an earlier language or call left in that slot. The last
 		// assignment to a slot is the one that shows.
 		mText[(int)TranslateState.ShortInfo] = "Gère un service auto et tune les voitures.";
-		// GAME_PLAN is set with = before the += lines below. Because of that, calling Prepare
+		// Info is set with = before the += lines below. Because of that, calling Prepare
 		// twice rebuilds the text from scratch instead of appending a second copy.
 		mText[(int)TranslateState.Info] = "Tu aimes les voitures? Tu aimes en prendre soin?";
 		// Each += piece starts on a new line, so "soin?" and "Lavage" come out on two lines.
@@ -162,7 +162,7 @@ public class LocalizationFrench : Localization
 		mText[(int)TranslateState.FacebookInvitationTitle] = "Invite tes amis au jeu!";		
 		mText[(int)TranslateState.AchievementHighscore] = "Le meilleur résultat";
 		mText[(int)TranslateState.AchievementCash] = "Gagne";
-		// The *_1 / *_2 pairs below hold a short label and a progress sentence. The second of each
+		// The Achievement* / Achievement*Done pairs below hold a short label and a progress sentence. The second of each
 		// pair carries %v where present, so keep that token in those lines.
 		mText[(int)TranslateState.AchievementCashDone] = "On a gagne: %v";
 		mText[(int)TranslateState.AchievementPoints] = "Cumule les Points";
@@ -213,7 +213,7 @@ public class LocalizationFrench : Localization
 		mText[(int)TranslateState.AchievementTunningRimDone] = "On a modifié les Jantes: %v";
 		mText[(int)TranslateState.AchievementTunningSpoiler] = "Modifie les Ailerons";
 		mText[(int)TranslateState.AchievementTunningSpoilerDone] = "On a modifié les Ailerons: %v";
-		// From here the achievement pairs use _1 / _2 suffixes and have no %v. These texts carry
+		// From here the achievement pairs use TaskBuy* / TaskBuy*Done keys and have no %v. These texts carry
 		// no count.
 		mText[(int)TranslateState.TaskBuyPaint] = "Achète le Vernissage Carrosserie";
 		mText[(int)TranslateState.TaskBuyPaintDone] = "On a acheté le Vernissage Carrosserie";
@@ -253,7 +253,7 @@ public class LocalizationFrench : Localization
 		mText[(int)TranslateState.TaskBuyLicence7Done] = "On a acheté la Licence: Olsen";
 		mText[(int)TranslateState.TaskBuyLicence8] = "Achète la Licence: Sceo";
 		mText[(int)TranslateState.TaskBuyLicence8Done] = "On a acheté la Licence: Sceo";
-		// Task texts come in pairs: _1 is the instruction and _2 carries %v for the progress
+		// Task texts come in pairs: Task* is the instruction and Task*Done carries %v for the progress
 		// value.
 		mText[(int)TranslateState.TaskCarOrder] = "Répare la voiture";
 		mText[(int)TranslateState.TaskCarOrderDone] = "On a réparé la voiture: %v";
@@ -289,7 +289,7 @@ public class LocalizationFrench : Localization
 		mText[(int)TranslateState.TaskTunningRimDone] = "On a modifié les Jantes: %v";
 		mText[(int)TranslateState.TaskTunningSpoiler] = "Modifie les Ailerons";
 		mText[(int)TranslateState.TaskTunningSpoilerDone] = "On a modifié les Ailerons: %v";
-		// The ADV_*_1 names are short labels, and ADV_*_2 is the finished message for the same
+		// The Advertising* names are short labels, and Advertising*Done is the finished message for the same
 		// slot index.
 		mText[(int)TranslateState.Advertising1] = "Diner Mania";
 		mText[(int)TranslateState.Advertising1Done] = "On a terminé la Publicité de Diner Mania";
@@ -299,7 +299,7 @@ public class LocalizationFrench : Localization
 		mText[(int)TranslateState.Advertising3Done] = "On a terminé la Publicité de Farm Fix Simulator 2014";
 		mText[(int)TranslateState.Advertising4] = "Truck Fix";
 		mText[(int)TranslateState.Advertising4Done] = "On a terminé la Publicité de Farm Fix Simulator 2014";
-		// The CMM_GUIDE strings follow the tutorial sequence by number. Their indices, not their
+		// The Tutorial* strings follow the tutorial sequence by number. Their indices, not their
 		// position in this method, decide which step shows which text.
 		mText[(int)TranslateState.TutorialWelcome] = "Bienvenu au jeu Car Mechanic Manager";
 		mText[(int)TranslateState.TutorialOfficeDescription] = "C`est ton Bureau. Ici, tu gères différents éléments du jeu.";
@@ -311,7 +311,7 @@ public class LocalizationFrench : Localization
 		mText[(int)TranslateState.TutorialBuildingsMoveInfo] = "Ensuite, on pourra agrandir le terrain de l`entreprise, pour contenir plus des bâtiments.";
 		mText[(int)TranslateState.TutorialBuildingsBeginMove] = "Déplace le bâtiment dans une direction choisie.";
 		mText[(int)TranslateState.TutorialBuildingsMove] = "Super! Touche n`importe où en dehors du bâtiment pour valider cette localisation.";
-        // *_PC variants sit beside the touch wording for the same step. Edit both when changing a
+        // *Desktop variants sit beside the touch wording for the same step. Edit both when changing a
         // step's meaning, so that touch and mouse players see matching instructions.
         mText[(int)TranslateState.TutorialBuildingsMoveDesktop] = "Super! Cliquez n`importe où en dehors du bâtiment pour valider cette localisation.";
         mText[(int)TranslateState.TutorialBuildingsWorkshop] = "Vérifions ce que nous pouvons faire dans notre Garage.";
@@ -353,7 +353,7 @@ public class LocalizationFrench : Localization
 		mText[(int)TranslateState.TutorialOfficeTasksInfoDesktop] = "Exécutant les Tâches, nous recevrons des Points supplémentaires et de l`Argent.";
 		mText[(int)TranslateState.TutorialOfficeAchievementsInfo] = "Tu trouveras les statistiques exactes concernant toute la carrière. Les données sont constamment mises à jour.";
 		mText[(int)TranslateState.TutorialEnd] = "Tu sais déjà le nécessaire pour exercer cette activité. Bonne chance!";
-		// The parenthesised CMM_GUIDE texts from here on are short action hints, separate from the
+		// The parenthesised TutorialContinue* texts from here on are short action hints, separate from the
 		// longer narration above.
 		mText[(int)TranslateState.TutorialContinueTapAny] = "(touche n`importe où pour continuer)";
         // PC counterpart of the "continue" hint. It has no parentheses, unlike the touch version.
@@ -378,7 +378,7 @@ public class LocalizationFrench : Localization
 		mText[(int)TranslateState.TutorialContinueBuyCar] = "(Achète la voiture)";
 		mText[(int)TranslateState.TutorialContinueGetOrder] = "(Accepte l`Ordre)";
 		mText[(int)TranslateState.TutorialContinueAdvertising] = "(Loue la Publicité)";
-		// CMM_SPEAK lines are read as a numbered sequence of short remarks. Their numbering fixes
+		// IntroText lines are read as a numbered sequence of short remarks. Their numbering fixes
 		// their order.
 		mText[(int)TranslateState.IntroText1] = "C`est moi.";
 		mText[(int)TranslateState.IntroText2] = "J`aime ce travail.";
@@ -393,7 +393,7 @@ public class LocalizationFrench : Localization
 		mText[(int)TranslateState.IntroText11] = "Oui!";
 		mText[(int)TranslateState.IntroText12] = "C`est ça!";
 		mText[(int)TranslateState.IntroText13] = "Il est temps de commencer son propre business!";
-		// AC_n_m_NAME and AC_n_m_DESC are assigned slot by slot. The text each slot holds is
+		// The AchievementPage* keys are assigned slot by slot. The text each slot holds is
 		// exactly what is written on its line, so when editing, check the string on each line
 		// rather than assuming a pattern from the key names.
 		mText[(int)TranslateState.AchievementPageHighscore] = "Le meilleur résultat";
@@ -403,7 +403,7 @@ public class LocalizationFrench : Localization
 		mText[(int)TranslateState.AchievementPageCash] = "Gagne 1 000 000 $";
 		mText[(int)TranslateState.AchievementPageCashDone] = "On a gagne 1 000 000 $";
 		mText[(int)TranslateState.AchievementPagePointsName] = "Collectionneur Acharné";
-		// The same applies to every count written into these AC texts (5 000, 6, 30, 16, 7, 20,
+		// The same applies to every count written into these AchievementPage texts (5 000, 6, 30, 16, 7, 20,
 		// 100, 50, 200, 150). They are literal text and must be edited by hand to match any goal
 		// change.
 		mText[(int)TranslateState.AchievementPagePoints] = "Cumule 5 000 Points";
