@@ -120,32 +120,32 @@ public class Car : MonoBehaviour {
 	}
 	public void SetView () {
 		// base
-		mColor.color = Helper.ToColor (mOrder.mCarView [1]);
-		if (mOrder.mCarView [2] != -1) {
-			SetItem (mDetail, Content.mCarDetails [mOrder.mCarView [0]] [mOrder.mCarView [2]], Helper.ToColor (mOrder.mCarView [3]));
+		mColor.color = Helper.ToColor (mOrder.mCarView [(int)CarPart.Color]);
+		if (mOrder.mCarView [(int)CarPart.Detail] != -1) {
+			SetItem (mDetail, Content.mCarDetails [mOrder.mCarView [(int)CarPart.Car]] [mOrder.mCarView [(int)CarPart.Detail]], Helper.ToColor (mOrder.mCarView [(int)CarPart.DetailColor]));
 		} else {
 			mDetail.enabled = false;
 		}
-		if (mOrder.mCarView [4] != -1) {
-			SetItem (mGraffiti, Content.mCarGraffitis [mOrder.mCarView [0]] [mOrder.mCarView [4]], Helper.ToColor (mOrder.mCarView [5]));
+		if (mOrder.mCarView [(int)CarPart.Graffiti] != -1) {
+			SetItem (mGraffiti, Content.mCarGraffitis [mOrder.mCarView [(int)CarPart.Car]] [mOrder.mCarView [(int)CarPart.Graffiti]], Helper.ToColor (mOrder.mCarView [(int)CarPart.GraffitiColor]));
 		} else {
 			mGraffiti.enabled = false;
 		}
-		if (mOrder.mCarView [7] != -1) {
-			SetItem (mSpoiler, Helper.ToColor (mOrder.mCarView [7]));
+		if (mOrder.mCarView [(int)CarPart.Spoiler] != -1) {
+			SetItem (mSpoiler, Helper.ToColor (mOrder.mCarView [(int)CarPart.Spoiler]));
 		} else {
 			mSpoiler.enabled = false;
 		}
 		// Tuned rims, or the model's own when slot 6 is -1.
 		for (int i = 0; i < 2; i++) {
-			mRim [i].sprite = (mOrder.mCarView [6] != -1) ? Content.mCarRims [mOrder.mCarView [0]] [mOrder.mCarView [6]] : mRimBase [i];
+			mRim [i].sprite = (mOrder.mCarView [(int)CarPart.Rim] != -1) ? Content.mCarRims [mOrder.mCarView [(int)CarPart.Car]] [mOrder.mCarView [(int)CarPart.Rim]] : mRimBase [i];
 		}
 		// CarView slot 8 is 1 when the car is dirty.
-		mDirt.enabled = (mOrder.mCarView [8] == 1) ? true : false;
+		mDirt.enabled = mOrder.mCarView [(int)CarPart.Dirt] == 1;
 		mDirt.color = Color.white;
 
 		// name
-		mName = Licence.GetName ((CarState)mOrder.mCarView [0]);
+		mName = Licence.GetName ((CarState)mOrder.mCarView [(int)CarPart.Car]);
 
 		// trend
 		SetTrend ();
@@ -278,9 +278,9 @@ public class Car : MonoBehaviour {
 		}
 	}
 	// service
-	public void StartService (CarService service, int choosefirst, int chooseSecond) {
+	public void StartService (CarService service, int chooseFirst, int chooseSecond) {
 		mService = service;
-		mServiceChooseFirst = choosefirst;
+		mServiceChooseFirst = chooseFirst;
 		mServiceChooseSecond = chooseSecond;
 		mServiceColor = Color.white;
 
@@ -290,7 +290,7 @@ public class Car : MonoBehaviour {
 			mServiceCount = 1;
 
 			mServiceColorBase = mColor.color;
-			mServiceColor = Helper.ToColor (CarView.mColors [choosefirst]);
+			mServiceColor = Helper.ToColor (CarView.mColors [chooseFirst]);
 			mBuilding.SetParticlesColor (mService.mData.mType, mServiceColor);
 			break;
 		case ServiceState.PaintDetail:
@@ -298,8 +298,8 @@ public class Car : MonoBehaviour {
 			mServiceCount = 1;
 
 			mServiceItem [0] = mDetail;
-			mServiceSprite = Content.mCarDetails [mOrder.mCarView [0]] [choosefirst];
-			mServiceRemove = (mOrder.mCarView [2] != -1) ? 1 : 0;
+			mServiceSprite = Content.mCarDetails [mOrder.mCarView [(int)CarPart.Car]] [chooseFirst];
+			mServiceRemove = (mOrder.mCarView [(int)CarPart.Detail] != -1) ? 1 : 0;
 			mServiceColor = Helper.ToColor (CarView.mColors [chooseSecond]);
 			mBuilding.SetParticlesColor (mService.mData.mType, mServiceColor);
 			break;
@@ -308,8 +308,8 @@ public class Car : MonoBehaviour {
 			mServiceCount = 1;
 
 			mServiceItem [0] = mGraffiti;
-			mServiceSprite = Content.mCarGraffitis [mOrder.mCarView [0]] [choosefirst];
-			mServiceRemove = (mOrder.mCarView [4] != -1) ? 1 : 0;
+			mServiceSprite = Content.mCarGraffitis [mOrder.mCarView [(int)CarPart.Car]] [chooseFirst];
+			mServiceRemove = (mOrder.mCarView [(int)CarPart.Graffiti] != -1) ? 1 : 0;
 			mServiceColor = Helper.ToColor (CarView.mColors [chooseSecond]);
 			mBuilding.SetParticlesColor (mService.mData.mType, mServiceColor);
 			break;
@@ -322,7 +322,7 @@ public class Car : MonoBehaviour {
 			for (int i = 0; i < 2; i++) {
 				mServiceItem [i] = mRim [i];
 			}
-			mServiceSprite = Content.mCarRims [mOrder.mCarView [0]] [choosefirst];
+			mServiceSprite = Content.mCarRims [mOrder.mCarView [(int)CarPart.Car]] [chooseFirst];
 			mBuilding.SetParticles (mService.mData.mType);
 			break;
 		case ServiceState.TunningSpoiler:
@@ -332,8 +332,8 @@ public class Car : MonoBehaviour {
 			mServiceItem [0] = mSpoiler;
 			// The spoiler keeps its current sprite; only its colour changes.
 			mServiceSprite = mSpoiler.sprite;
-			mServiceRemove = (mOrder.mCarView [7] != -1) ? 1 : 0;
-			mServiceColor = Helper.ToColor (CarView.mColors [choosefirst]);
+			mServiceRemove = (mOrder.mCarView [(int)CarPart.Spoiler] != -1) ? 1 : 0;
+			mServiceColor = Helper.ToColor (CarView.mColors [chooseFirst]);
 			mBuilding.SetParticlesColor (mService.mData.mType, mServiceColor);
 			break;
 		case ServiceState.WashCar:
@@ -378,19 +378,19 @@ public class Car : MonoBehaviour {
 			case ServiceState.PaintColor:
 				// Wishes store colour values, while the choice is an index into CarView.mColors,
 				// so the index is looked up before comparing.
-				choose = (mOrder.mCarWant [1] == CarView.mColors [mServiceChooseFirst]) ? true : false;
+				choose = mOrder.mCarWant [(int)CarPart.Color] == CarView.mColors [mServiceChooseFirst];
 				break;
 			case ServiceState.PaintDetail:
-				choose = ((mOrder.mCarWant [2] == mServiceChooseFirst) && (mOrder.mCarWant [3] == CarView.mColors [mServiceChooseSecond])) ? true : false;
+				choose = (mOrder.mCarWant [(int)CarPart.Detail] == mServiceChooseFirst) && (mOrder.mCarWant [(int)CarPart.DetailColor] == CarView.mColors [mServiceChooseSecond]);
 				break;
 			case ServiceState.PaintGraffiti:
-				choose = ((mOrder.mCarWant [4] == mServiceChooseFirst) && (mOrder.mCarWant [5] == CarView.mColors [mServiceChooseSecond])) ? true : false;
+				choose = (mOrder.mCarWant [(int)CarPart.Graffiti] == mServiceChooseFirst) && (mOrder.mCarWant [(int)CarPart.GraffitiColor] == CarView.mColors [mServiceChooseSecond]);
 				break;
 			case ServiceState.TunningRim:
-				choose = (mOrder.mCarWant [6] == mServiceChooseFirst) ? true : false;
+				choose = mOrder.mCarWant [(int)CarPart.Rim] == mServiceChooseFirst;
 				break;
 			case ServiceState.TunningSpoiler:
-				choose = (mOrder.mCarWant [7] == CarView.mColors [mServiceChooseFirst]) ? true : false;
+				choose = mOrder.mCarWant [(int)CarPart.Spoiler] == CarView.mColors [mServiceChooseFirst];
 				break;
 			default:
 				choose = true;
@@ -421,24 +421,24 @@ public class Car : MonoBehaviour {
 		// choice still changes the car.
 		switch (mService.mData.mType) {
 		case ServiceState.PaintColor:
-			mOrder.mCarView [1] = CarView.mColors [mServiceChooseFirst];
+			mOrder.mCarView [(int)CarPart.Color] = CarView.mColors [mServiceChooseFirst];
 			break;
 		case ServiceState.PaintDetail:
-			mOrder.mCarView [2] = mServiceChooseFirst;
-			mOrder.mCarView [3] = CarView.mColors [mServiceChooseSecond];
+			mOrder.mCarView [(int)CarPart.Detail] = mServiceChooseFirst;
+			mOrder.mCarView [(int)CarPart.DetailColor] = CarView.mColors [mServiceChooseSecond];
 			break;
 		case ServiceState.PaintGraffiti:
-			mOrder.mCarView [4] = mServiceChooseFirst;
-			mOrder.mCarView [5] = CarView.mColors [mServiceChooseSecond];
+			mOrder.mCarView [(int)CarPart.Graffiti] = mServiceChooseFirst;
+			mOrder.mCarView [(int)CarPart.GraffitiColor] = CarView.mColors [mServiceChooseSecond];
 			break;
 		case ServiceState.TunningRim:
-			mOrder.mCarView [6] = mServiceChooseFirst;
+			mOrder.mCarView [(int)CarPart.Rim] = mServiceChooseFirst;
 			break;
 		case ServiceState.TunningSpoiler:
-			mOrder.mCarView [7] = CarView.mColors [mServiceChooseFirst];
+			mOrder.mCarView [(int)CarPart.Spoiler] = CarView.mColors [mServiceChooseFirst];
 			break;
 		case ServiceState.WashCar:
-			mOrder.mCarView [8] = 0;
+			mOrder.mCarView [(int)CarPart.Dirt] = 0;
 			break;
 		}
 
@@ -540,7 +540,7 @@ public class Car : MonoBehaviour {
 
 		foreach (Car car in mList) {
 			Data.AddGroup ("Car");
-			Data.AddData ("Type", car.mOrder.mCarView [0]);
+			Data.AddData ("Type", car.mOrder.mCarView [(int)CarPart.Car]);
 			if (car.mBuilding != null) {
 				Data.AddData ("Building", car.mBuilding.mCode);
 			}
