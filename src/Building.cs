@@ -129,9 +129,9 @@ public class Building : MonoBehaviour
 
 		// The Office never accepts a car through SetCar; every other type starts free only when no
 		// car is assigned yet.
-		mCanSetCar = (mData.mType != BuildingState.Office && mCar == null) ? true : false;
+		mCanSetCar = mData.mType != BuildingState.Office && mCar == null;
 		// Only types with an upgrade price table can be upgraded; Office and Parking have none.
-		mCanUpgrade = (mData != null && mData.mUpgradeCash != null) ? true : false;
+		mCanUpgrade = mData != null && mData.mUpgradeCash != null;
 
 		SetView();
 	}
@@ -747,7 +747,7 @@ public class Building : MonoBehaviour
 
 	public static bool IsBought(Building building)
 	{
-		return mList.IndexOf(building) != -1 ? true : false;
+		return mList.IndexOf(building) != -1;
 	}
 
 	public static bool IsBought(BuildingState type)

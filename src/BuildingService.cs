@@ -84,7 +84,7 @@ public class BuildingService
 
 	public static bool IsBought(ServiceState service)
 	{
-		return mList.IndexOf(service) != -1 ? true : false;
+		return mList.IndexOf(service) != -1;
 	}
 
 	public static bool CanMakeTrends()
@@ -93,6 +93,6 @@ public class BuildingService
 		IsBought(ServiceState.PaintDetail) &&
 		IsBought(ServiceState.PaintGraffiti) &&
 		IsBought(ServiceState.TunningRim) &&
-		IsBought(ServiceState.TunningSpoiler) ? true : false;
+		IsBought(ServiceState.TunningSpoiler);
 	}
 }

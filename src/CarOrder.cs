@@ -72,7 +72,7 @@ public class CarOrder
 			mClientView = ClientView.Generate ();
 			SetClientWant ();
 			// Random.Range with ints excludes the top, so this is one chance in six of a VIP.
-			mVip = UnityEngine.Random.Range (0, 6) == 2 ? true : false;
+			mVip = UnityEngine.Random.Range (0, 6) == 2;
 
 			mOrders.Add (this);
 			break;

@@ -159,7 +159,7 @@ public class CarView : MonoBehaviour
 		ret [(int)CarPart.Graffiti] = ( BuildingService.IsBought ( ServiceState.PaintGraffiti ) && UnityEngine.Random.Range (0,5) == 2 ) || car != CarState.None ? UnityEngine.Random.Range ( 0, mGraffitis ) : -1;
 		ret [(int)CarPart.GraffitiColor] = ret[(int)CarPart.Graffiti] != -1 ? Helper.RandomColorAvoid ( mColors, ret[(int)CarPart.Color], ret[(int)CarPart.DetailColor] ) : car != CarState.None ? 0 : -1;
 
-		ret [(int)CarPart.Rim] = ( BuildingService.IsBought ( ServiceState.TunningRim ) && UnityEngine.Random.Range (0,5) == 2 ) || car != CarState.None ? UnityEngine.Random.Range ( 0, mRims ) : -1;;
+		ret [(int)CarPart.Rim] = ( BuildingService.IsBought ( ServiceState.TunningRim ) && UnityEngine.Random.Range (0,5) == 2 ) || car != CarState.None ? UnityEngine.Random.Range ( 0, mRims ) : -1;
 		// The spoiler field holds a colour, not a sprite index.
 		ret [(int)CarPart.Spoiler] = ( BuildingService.IsBought ( ServiceState.TunningSpoiler ) && UnityEngine.Random.Range (0,5) == 2 ) || car != CarState.None ? Helper.RandomColorAvoid ( mColors, ret[(int)CarPart.Color], ret[(int)CarPart.DetailColor], ret[(int)CarPart.GraffitiColor] ) : car != CarState.None ? 0 :  -1;
 

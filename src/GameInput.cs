@@ -31,14 +31,14 @@ public class GameInput
 	// Кнопка нажата.
 	public static bool IsDown()
 	{
-		if (Application.isMobilePlatform) return (Input.touchCount > 0 && (Input.GetTouch(0).phase == TouchPhase.Stationary || Input.GetTouch(0).phase == TouchPhase.Moved)) ? true : false;
+		if (Application.isMobilePlatform) return Input.touchCount > 0 && (Input.GetTouch(0).phase == TouchPhase.Stationary || Input.GetTouch(0).phase == TouchPhase.Moved);
 		else return Input.GetMouseButton(0);
 	}
 
 	// Кнопка нажата.
 	public static bool GetDown()
 	{
-		if (Application.isMobilePlatform) return (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began) ? true : false;
+		if (Application.isMobilePlatform) return Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began;
 		return Input.GetMouseButtonDown(0);
 	}
 	
@@ -51,7 +51,7 @@ public class GameInput
 			// gesture.
 			if (Input.touchCount == 0) return true;
 			Touch mInput = Input.GetTouch(0);
-			return (mInput.phase == TouchPhase.Ended || mInput.phase == TouchPhase.Canceled) ? true : false;
+			return mInput.phase == TouchPhase.Ended || mInput.phase == TouchPhase.Canceled;
 		}
 		else return !Input.GetMouseButton(0);
 	}
@@ -65,7 +65,7 @@ public class GameInput
 			// right after GetDown has seen a touch begin.
 			Touch mInput = Input.GetTouch(0);
 			// If touch now, near and in UI.
-			return mInput.phase != TouchPhase.Canceled && UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject(mInput.fingerId) ? true : false;
+			return mInput.phase != TouchPhase.Canceled && UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject(mInput.fingerId);
 		}
 		else return UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject();
 	}
@@ -76,12 +76,12 @@ public class GameInput
 		if (Application.isMobilePlatform)
 		{
 			Touch mInput = Input.GetTouch(0);
-			return (Mathf.Abs(mInput.deltaPosition.x) > FLOATZERO || Mathf.Abs(mInput.deltaPosition.y) > FLOATZERO)? true : false;
+			return Mathf.Abs(mInput.deltaPosition.x) > FLOATZERO || Mathf.Abs(mInput.deltaPosition.y) > FLOATZERO;
 		}
 		else
 		{
 			// На комьютерном входе расчитываем по последней позиции мышки.
-			bool isMove = (Mathf.Abs(mLastPosition.x - Input.mousePosition.x) > FLOATZERO || Mathf.Abs(mLastPosition.y - Input.mousePosition.y) > FLOATZERO)? true : false;
+			bool isMove = Mathf.Abs(mLastPosition.x - Input.mousePosition.x) > FLOATZERO || Mathf.Abs(mLastPosition.y - Input.mousePosition.y) > FLOATZERO;
 			mLastPosition = Input.mousePosition;
 			return isMove;
 		}

@@ -171,12 +171,12 @@ public class Helper
 	
 	public static bool IsEditor()
 	{
-		return Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor ? true : false;
+		return Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor;
 	}
 
 	public static bool IsDesktop()
 	{
 		// Editors count as desktop here too.
-		return Application.platform == RuntimePlatform.WindowsPlayer || Application.platform == RuntimePlatform.OSXPlayer || Application.platform ==RuntimePlatform.OSXEditor || Application.platform == RuntimePlatform.WindowsEditor ? true : false;
+		return Application.platform == RuntimePlatform.WindowsPlayer || Application.platform == RuntimePlatform.OSXPlayer || Application.platform ==RuntimePlatform.OSXEditor || Application.platform == RuntimePlatform.WindowsEditor;
 	}
 }

@@ -748,7 +748,7 @@ public class World
     /// </summary>
     public static bool IsBought()
     {
-        return mRows > mBaseRows ? true : false;
+        return mRows > mBaseRows;
     }
 
     public static int GetBoughtCount()
