@@ -241,8 +241,8 @@ public class World
     {
         // Top-left corner that would centre the footprint. For example, on a 9x9 plot with a 2x2
         // footprint, floor(4.5 - 1) gives 3.
-        int center_row = Mathf.FloorToInt((float)mRows / 2.0f - rows / 2.0f);
-        int center_col = Mathf.FloorToInt((float)mCols / 2.0f - cols / 2.0f);
+        int centerRow = Mathf.FloorToInt(mRows / 2.0f - rows / 2.0f);
+        int centerCol = Mathf.FloorToInt(mCols / 2.0f - cols / 2.0f);
         bool find = false;
         // Upper bounds are inclusive, so the window may touch the last row or column. If the
         // footprint is larger than the plot, the loop runs zero times.
@@ -260,7 +260,7 @@ public class World
                     }
                     else
                     {
-                        if (Mathf.Abs(center_row - r) + Mathf.Abs(center_col - c) < Mathf.Abs(center_row - row) + Mathf.Abs(center_col - col))
+                        if (Mathf.Abs(centerRow - r) + Mathf.Abs(centerCol - c) < Mathf.Abs(centerRow - row) + Mathf.Abs(centerCol - col))
                         {
                             row = r;
                             col = c;
