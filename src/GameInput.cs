@@ -50,8 +50,8 @@ public class GameInput
 			// On mobile, having no touches counts as released, so a lost touch still ends the
 			// gesture.
 			if (Input.touchCount == 0) return true;
-			Touch mInput = Input.GetTouch(0);
-			return mInput.phase == TouchPhase.Ended || mInput.phase == TouchPhase.Canceled;
+			Touch touch = Input.GetTouch(0);
+			return touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled;
 		}
 		else return !Input.GetMouseButton(0);
 	}
@@ -63,9 +63,9 @@ public class GameInput
 		{
 			// This needs an active touch, since GetTouch(0) throws without one. It is called only
 			// right after GetDown has seen a touch begin.
-			Touch mInput = Input.GetTouch(0);
+			Touch touch = Input.GetTouch(0);
 			// If touch now, near and in UI.
-			return mInput.phase != TouchPhase.Canceled && UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject(mInput.fingerId);
+			return touch.phase != TouchPhase.Canceled && UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject(touch.fingerId);
 		}
 		else return UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject();
 	}
@@ -75,8 +75,8 @@ public class GameInput
 	{
 		if (Application.isMobilePlatform)
 		{
-			Touch mInput = Input.GetTouch(0);
-			return Mathf.Abs(mInput.deltaPosition.x) > FLOATZERO || Mathf.Abs(mInput.deltaPosition.y) > FLOATZERO;
+			Touch touch = Input.GetTouch(0);
+			return Mathf.Abs(touch.deltaPosition.x) > FLOATZERO || Mathf.Abs(touch.deltaPosition.y) > FLOATZERO;
 		}
 		else
 		{
@@ -94,8 +94,8 @@ public class GameInput
 
 		if (Application.isMobilePlatform)
 		{
-			Touch mInput = Input.GetTouch(0);
-			return Camera.main.ScreenToWorldPoint(new Vector3(mInput.position.x, mInput.position.y, objScreen.z));
+			Touch touch = Input.GetTouch(0);
+			return Camera.main.ScreenToWorldPoint(new Vector3(touch.position.x, touch.position.y, objScreen.z));
 		}
 		else return Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, objScreen.z));
 	}
@@ -110,11 +110,11 @@ public class GameInput
 				Touch t0 = Input.GetTouch(0);
 				Touch t1 = Input.GetTouch(1);
 				// Find the magnitude of the vector (the distance) between the touches in each frame.
-				float curDistance  = (t0.position - t0.deltaPosition - (t1.position - t1.deltaPosition)).magnitude;
-				float prevDistance = (t0.position - t1.position).magnitude;
+				float prevDistance = (t0.position - t0.deltaPosition - (t1.position - t1.deltaPosition)).magnitude;
+				float curDistance  = (t0.position - t1.position).magnitude;
 				
 				// zoom
-				mZoom = -(curDistance - prevDistance);
+				mZoom = -(prevDistance - curDistance);
 				// центр
 				mZoomPosition = Camera.main.ScreenToWorldPoint((t0.position + t1.position) / 2f);
 				
