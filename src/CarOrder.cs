@@ -50,7 +50,7 @@ public class CarOrder
 	/// <summary>
 	/// Scratch counts per car model, shared by every instance; SetCar clears it before each use.
 	/// </summary>
-	private static int[] mRandomCars = new int[7];
+	private static int[] mRandomCars = new int[(int)CarState.Count];
 
 	/// <summary>
 	/// Picks the least-used model, fills the looks, then adds two to all available services at
@@ -200,7 +200,7 @@ public class CarOrder
 	{
 		mCarView = CarView.Generate(CarState.None);
 
-		for (int i = 0; i < 7; ++i)
+		for (int i = 0; i < (int)CarState.Count; ++i)
 			mRandomCars[i] = 0;
 
 		switch (mType) 
@@ -232,7 +232,7 @@ public class CarOrder
 		// licence is locked.
 		int count = mRandomCars[0];
 
-		for (int i = 1; i < 7; ++i) 
+		for (int i = 1; i < (int)CarState.Count; ++i) 
 		{
 			if (mRandomCars [i] != -1 && mRandomCars [i] < count) 
 			{
@@ -299,7 +299,7 @@ public class CarOrder
 	{
 		int ret = 0;
 
-		for (int i = 0; i < 6; ++i) 
+		for (int i = 0; i < (int)BuildingState.Count; ++i) 
 		{
 			BuildingState building = (BuildingState)i;
 
