@@ -30,7 +30,7 @@ public class Trend
 	{
 		foreach (TrendItem item in mList)
 		{
-			if (car[0] == item.mCarView[0])
+			if (car[(int)CarPart.Car] == item.mCarView[(int)CarPart.Car])
 			{
 				trend = item.mCarView;
 				return CheckCar(car, item.mCarView);
@@ -48,27 +48,27 @@ public class Trend
 	{
 		int count = 0;
 		
-		if (car[1] == trend[1])
+		if (car[(int)CarPart.Color] == trend[(int)CarPart.Color])
 		{
 			count++;
 		}
 		
-		if (car[2] == trend[2] && car[3] == trend[3])
+		if (car[(int)CarPart.Detail] == trend[(int)CarPart.Detail] && car[(int)CarPart.DetailColor] == trend[(int)CarPart.DetailColor])
 		{
 			count++;
 		}
 		
-		if (car[4] == trend[4] && car[5] == trend[5])
+		if (car[(int)CarPart.Graffiti] == trend[(int)CarPart.Graffiti] && car[(int)CarPart.GraffitiColor] == trend[(int)CarPart.GraffitiColor])
 		{
 			count++;
 		}
 
-		if (car[6] == trend[6])
+		if (car[(int)CarPart.Rim] == trend[(int)CarPart.Rim])
 		{
 			count++;
 		}
 
-		if (car[7] == trend[7])
+		if (car[(int)CarPart.Spoiler] == trend[(int)CarPart.Spoiler])
 		{
 			count++;
 		}
@@ -116,7 +116,7 @@ public class Trend
 								// mList directly here.
 								int[] car = CarView.Create();
 								item.GetValues(car);
-								Interface.mPanelOfficeTrends.AddCar((CarState)car[0], car);
+								Interface.mPanelOfficeTrends.AddCar((CarState)car[(int)CarPart.Car], car);
 								break;
 						}
 					}

@@ -446,7 +446,7 @@ public static class Tutorial
 		// The licence bought in the walkthrough gets its trend now: AddCar skips it while the walkthrough
 		// runs, and Set only fills an empty list.
 		foreach (Licence licence in Licence.mList)
-			if (licence.mBought && Trend.mList.Find(item => item.mCarView[0] == (int)licence.mData.mCar) == null) Interface.mPanelOfficeTrends.AddCar(licence.mData.mCar);
+			if (licence.mBought && Trend.mList.Find(item => item.mCarView[(int)CarPart.Car] == (int)licence.mData.mCar) == null) Interface.mPanelOfficeTrends.AddCar(licence.mData.mCar);
 		Interface.mPanelOfficeTrends.Set();
 
 		Game.Save();
