@@ -46,7 +46,7 @@ public class Achievement
 	}
 	public bool IsDone()
 	{
-		return mCount >= mData.mCount ? true : false;
+		return mCount >= mData.mCount;
 	}
 	/// <summary>
 	/// Only the first achievement bound to this service is advanced.

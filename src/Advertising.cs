@@ -48,7 +48,7 @@ public class Advertising
 	}
 	public bool IsBillboard()
 	{
-		return mBillboardIndex != -1 ? true : false;
+		return mBillboardIndex != -1;
 	}
 	public void ReleaseBillboard()
 	{

@@ -53,7 +53,7 @@ public class Task
 	{
 		// Done once the progress count reaches the target; counts past the target still satisfy
 		// it.
-		return mCount >= mData.mCount ? true : false;
+		return mCount >= mData.mCount;
 	}
 	
 	/// <summary>
