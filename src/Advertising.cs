@@ -73,7 +73,7 @@ public class Advertising
 		int p = Player.mLevel < 17 ? 180 - (Player.mLevel * 10) : 10;
 		mGenerate = Random.Range(p, p * 2);
 		// Integer Random.Range excludes its maximum, so states 0 to 3 are picked.
-		Add(new Advertising(AdvertisingData.Get((AdvertisingState)Random.Range(0, 4))));
+		Add(new Advertising(AdvertisingData.Get((AdvertisingState)Random.Range(0, (int)AdvertisingState.Count))));
 	}
 	public static void GenerateTutorial()
 	{

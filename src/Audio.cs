@@ -69,33 +69,33 @@ public class Audio
 			// Several services share a clip; graffiti, detail and spoiler all use the detail paint
 			// sound.
 			case ServiceState.PaintColor:
-			return mSounds[6];
+			return mSounds[(int)SoundType.PaintColor];
 			case ServiceState.PaintGraffiti:
-			return mSounds[7];
+			return mSounds[(int)SoundType.PaintDetail];
 			case ServiceState.PaintDetail:
-			return mSounds[7];
+			return mSounds[(int)SoundType.PaintDetail];
 			case ServiceState.TunningEngine:
-			return mSounds[8];
+			return mSounds[(int)SoundType.TunningEngine];
 			case ServiceState.TunningRim:
-			return mSounds[0];
+			return mSounds[(int)SoundType.WorkshopWheel];
 			case ServiceState.TunningSpoiler:
-			return mSounds[7];
+			return mSounds[(int)SoundType.PaintDetail];
 			case ServiceState.TunningSuspension:
-			return mSounds[1];
+			return mSounds[(int)SoundType.WorkshopEngine];
 			case ServiceState.WashCar:
-			return mSounds[3];
+			return mSounds[(int)SoundType.WashCar];
 			case ServiceState.WashHoover:
-			return mSounds[4];
+			return mSounds[(int)SoundType.WashHoover];
 			case ServiceState.WashWax:
-			return mSounds[5];
+			return mSounds[(int)SoundType.WashWax];
 			case ServiceState.WorkshopChassis:
-			return mSounds[1];
+			return mSounds[(int)SoundType.WorkshopEngine];
 			case ServiceState.WorkshopElectricity:
-			return mSounds[2];
+			return mSounds[(int)SoundType.WorkshopElectricity];
 			case ServiceState.WorkshopEngine:
-			return mSounds[1];
+			return mSounds[(int)SoundType.WorkshopEngine];
 			case ServiceState.WorkshopWheel:
-			return mSounds[0];
+			return mSounds[(int)SoundType.WorkshopWheel];
 		}
 		// Services without a clip return null.
 		return null;
