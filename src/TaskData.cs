@@ -23,55 +23,51 @@ public class TaskData
 	public int mDiamonds = 0;
 	public string mCode = "";
 	
-	public TaskData(TaskGenreState genre, TaskState type, TranslateState name, TranslateState info, int count, int diamonds, string code)
+	public TaskData(TaskGenreState genre, TaskState type, TranslateState info, TranslateState infoDone, int count, int diamonds, string code)
 	{
-		Set(genre, type, name, info, count, diamonds, code);
+		Set(genre, type, info, infoDone, count, diamonds, code);
 	}
 	
 	/// <summary>
 	/// Career constructors fix the target at 1, since one purchase completes the goal.
 	/// </summary>
-	public TaskData(TaskGenreState genre, TaskState type, TaskCareerState career, TranslateState name, TranslateState info, int diamonds, string code)
+	public TaskData(TaskGenreState genre, TaskState type, TaskCareerState career, TranslateState info, TranslateState infoDone, int diamonds, string code)
 	{
 		mCareer = career;
-		Set(genre, type, name, info, 1, diamonds, code);
+		Set(genre, type, info, infoDone, 1, diamonds, code);
 	}
 	
-	public TaskData(TaskGenreState genre, TaskState type, TaskCareerState career, BuildingState building, TranslateState name, TranslateState info, int diamonds, string code)
+	public TaskData(TaskGenreState genre, TaskState type, TaskCareerState career, BuildingState building, TranslateState info, TranslateState infoDone, int diamonds, string code)
 	{
 		mCareer = career;
 		mBuilding = building;
-		Set(genre, type, name, info, 1, diamonds, code);
+		Set(genre, type, info, infoDone, 1, diamonds, code);
 	}
 	
-	public TaskData(TaskGenreState genre, TaskState type, TaskCareerState career, ServiceState service, TranslateState name, TranslateState info, int diamonds, string code)
+	public TaskData(TaskGenreState genre, TaskState type, TaskCareerState career, ServiceState service, TranslateState info, TranslateState infoDone, int diamonds, string code)
 	{
 		mCareer = career;
 		mService = service;
-		Set(genre, type, name, info, 1, diamonds, code);
+		Set(genre, type, info, infoDone, 1, diamonds, code);
 	}
 
-	public TaskData(TaskGenreState genre, TaskState type, TaskCareerState career, LicenceState licence, TranslateState name, TranslateState info, int diamonds, string code)
+	public TaskData(TaskGenreState genre, TaskState type, TaskCareerState career, LicenceState licence, TranslateState info, TranslateState infoDone, int diamonds, string code)
 	{
 		mCareer = career;
 		mLicence = licence;
-		Set(genre, type, name, info, 1, diamonds, code);
+		Set(genre, type, info, infoDone, 1, diamonds, code);
 	}
 
-	public TaskData(TaskGenreState genre, TaskState type, ServiceState service, TranslateState name, TranslateState info, int count, int diamonds, string code)
+	public TaskData(TaskGenreState genre, TaskState type, ServiceState service, TranslateState info, TranslateState infoDone, int count, int diamonds, string code)
 	{
 		mService = service;
-		Set(genre, type, name, info, count, diamonds, code);
+		Set(genre, type, info, infoDone, count, diamonds, code);
 	}
 
 	public static List<TaskData> mCareers = null;
 	public static List<TaskData> mOrders = null;
 	public static List<TaskData> mServices = null;
 	
-	/// <summary>
-	/// The parameters are named info and infoDone here, but constructors pass name and info in
-	/// those places.
-	/// </summary>
 	private void Set(TaskGenreState genre, TaskState type, TranslateState info, TranslateState infoDone, int count, int diamonds, string code)
 	{
 		mGenre = genre;
