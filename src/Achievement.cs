@@ -83,12 +83,12 @@ public class Achievement
 	}
 	public static void SetHighscore()
 	{
-		int a = CountHighscore();
+		int score = CountHighscore();
 		// The high score only rises; a lower recount leaves the stored best and the leaderboards
 		// untouched.
-		if (a > mHighscoreCount)
+		if (score > mHighscoreCount)
 		{
-			mHighscoreCount = a;
+			mHighscoreCount = score;
 			mHighscore.mItem.SetData();
 			UnityNative.SubmitScore(mHighscoreCount);
 			FacebookNative.SubmitScore(mHighscoreCount);

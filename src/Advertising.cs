@@ -105,21 +105,21 @@ public class Advertising
 	public static void Load()
 	{
 		Data.Load("Advertising.dat");
-		foreach (DataGroup a in Data.mGroups)
+		foreach (DataGroup g in Data.mGroups)
 		{
-			switch (a.mName)
+			switch (g.mName)
 			{
 				case "Advertisings":
-				foreach (DataItem d in a.mItems)
+				foreach (DataItem d in g.mItems)
 				{
 					switch (d.GetName())
 					{
 						case "Advertising":
 						// Entries whose code no longer matches a definition are skipped.
-						AdvertisingData e = AdvertisingData.Get(d.GetString(0));
-						if (e != null)
+						AdvertisingData data = AdvertisingData.Get(d.GetString(0));
+						if (data != null)
 						{
-							Add(new Advertising(e, d.GetInt(1), d.GetInt(2), d.GetInt(3), d.GetInt(4), d.GetBool(5)));
+							Add(new Advertising(data, d.GetInt(1), d.GetInt(2), d.GetInt(3), d.GetInt(4), d.GetBool(5)));
 						}
 						break;
 						case "Time":
