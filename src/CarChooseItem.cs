@@ -91,7 +91,7 @@ public class CarChooseItem : MonoBehaviour
         Set(type, index, color, car, Content.mDetails[index], Color.white, clientChoose);
 
         // Element 0 of mCarView is passed to every detail, graffiti and rim preview.
-        mCar.SetDetail(car.mOrder.mCarView[0], index, Color.white);
+        mCar.SetDetail(car.mOrder.mCarView[(int)CarPart.Car], index, Color.white);
     }
 
     public void SetDetailColor(ServiceState type, Car car, Color color, int index, bool clientChoose)
@@ -100,35 +100,35 @@ public class CarChooseItem : MonoBehaviour
         // between tiles.
         Set(type, index, color, car, Content.mDetails[0], Color.white, clientChoose);
 
-        mCar.SetDetail(car.mOrder.mCarView[0], 0, color);
+        mCar.SetDetail(car.mOrder.mCarView[(int)CarPart.Car], 0, color);
     }
 
     public void SetDetailKind(Car car, int index)
     {
         Set(mIndex, Content.mDetails[index]);
 
-        mCar.SetDetail(car.mOrder.mCarView[0], index, mColor);
+        mCar.SetDetail(car.mOrder.mCarView[(int)CarPart.Car], index, mColor);
     }
 
     public void SetGraffiti(ServiceState type, Car car, Color color, int index, bool clientChoose)
     {
         Set(type, index, color, car, Content.mGraffiti[index], Color.white, clientChoose);
 
-        mCar.SetGraffiti(car.mOrder.mCarView[0], index, color);
+        mCar.SetGraffiti(car.mOrder.mCarView[(int)CarPart.Car], index, color);
     }
 
     public void SetGraffitiColor(ServiceState type, Car car, Color color, int index, bool clientChoose)
     {
         Set(type, index, color, car, Content.mGraffiti[0], Color.white, clientChoose);
 
-        mCar.SetGraffiti(car.mOrder.mCarView[0], 0, color);
+        mCar.SetGraffiti(car.mOrder.mCarView[(int)CarPart.Car], 0, color);
     }
 
     public void SetGraffitiKind(Car car, int index)
     {
         Set(mIndex, Content.mGraffiti[index]);
 
-        mCar.SetGraffiti(car.mOrder.mCarView[0], index, mColor);
+        mCar.SetGraffiti(car.mOrder.mCarView[(int)CarPart.Car], index, mColor);
     }
 
     public void SetSpoiler(ServiceState type, Car car, Color color, int index, bool clientChoose)
@@ -142,7 +142,7 @@ public class CarChooseItem : MonoBehaviour
     {
         Set(type, index, Color.white, car, Content.mRims[index], Color.white, clientChoose);
 
-        mCar.SetRim(car.mOrder.mCarView[0], index);
+        mCar.SetRim(car.mOrder.mCarView[(int)CarPart.Car], index);
     }
 
     public void SetCar(Car car)
@@ -155,7 +155,7 @@ public class CarChooseItem : MonoBehaviour
         }
 
         // The pooled car is chosen by view element 0 plus one.
-        GameObject carObject = PoolManager.CreateCarUI(car.mOrder.mCarView[0] + 1, mCarLocator);
+        GameObject carObject = PoolManager.CreateCarUI(car.mOrder.mCarView[(int)CarPart.Car] + 1, mCarLocator);
         mCar = carObject.GetComponent<CarView>();
         mCar.Set(car.mOrder.mCarView);
 

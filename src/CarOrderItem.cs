@@ -80,7 +80,7 @@ public class CarOrderItem : MonoBehaviour
         
         // The first car-view entry selects the model; the pool takes it as a one-based value, so
         // model 0 becomes 1.
-        GameObject carObj = PoolManager.CreateCarUI(mOrder.mCarView[0] + 1, mCarLocator);
+        GameObject carObj = PoolManager.CreateCarUI(mOrder.mCarView[(int)CarPart.Car] + 1, mCarLocator);
         mCar = carObj.GetComponent<CarView>();
         mCar.Set(mOrder.mCarView);
         mCar.transform.localScale = Vector3.one;
@@ -193,7 +193,7 @@ public class CarOrderItem : MonoBehaviour
         Interface.mPanelOfficeOrders.Remove(mOrder);
 
         // The car starts inactive; Street.NewCar takes it over from here.
-        GameObject carObj = PoolManager.CreateCar(mOrder.mCarView[0] + 1);
+        GameObject carObj = PoolManager.CreateCar(mOrder.mCarView[(int)CarPart.Car] + 1);
         Car car = carObj.GetComponent<Car>();
         car.gameObject.SetActive(false);
         car.SetOrder(mOrder);

@@ -71,7 +71,7 @@ public class CarSaleItem : MonoBehaviour
             PoolManager.DestroyCarUI(mCarLocator.GetChild(0).gameObject);
         }
         
-        GameObject carObj = PoolManager.CreateCarUI(mOrder.mCarView[0] + 1, mCarLocator);
+        GameObject carObj = PoolManager.CreateCarUI(mOrder.mCarView[(int)CarPart.Car] + 1, mCarLocator);
         mCar = carObj.GetComponent<CarView>();
         mCar.Set(mOrder.mCarView);
 
@@ -245,7 +245,7 @@ public class CarSaleItem : MonoBehaviour
         // in the list.
         Interface.mPanelOfficeSales.Remove(mOrder);
 
-        GameObject carObj = PoolManager.CreateCar(mOrder.mCarView[0] + 1);
+        GameObject carObj = PoolManager.CreateCar(mOrder.mCarView[(int)CarPart.Car] + 1);
         Car car = carObj.GetComponent<Car>();
         car.gameObject.SetActive(false);
         car.SetOrder(mOrder);

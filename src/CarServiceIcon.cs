@@ -49,14 +49,14 @@ public class CarServiceIcon : MonoBehaviour
             switch (mService.mData.mType)
             {
                 case ServiceState.PaintColor:
-                    if (TrendFit(1) == true)
+                    if (TrendFit((int)CarPart.Color) == true)
                     {
                         SetTrendFit();
                     }
                     break;
 
                 case ServiceState.PaintDetail:
-                    if (TrendFit(2) == true && TrendFit(3) == true)
+                    if (TrendFit((int)CarPart.Detail) == true && TrendFit((int)CarPart.DetailColor) == true)
                     {
                         SetTrendFit();
                     }
@@ -64,21 +64,21 @@ public class CarServiceIcon : MonoBehaviour
                     break;
 
                 case ServiceState.PaintGraffiti:
-                    if (TrendFit(4) == true && TrendFit(5) == true)
+                    if (TrendFit((int)CarPart.Graffiti) == true && TrendFit((int)CarPart.GraffitiColor) == true)
                     {
                         SetTrendFit();
                     }
                     break;
 
                 case ServiceState.TunningRim:
-                    if (TrendFit(6) == true)
+                    if (TrendFit((int)CarPart.Rim) == true)
                     {
                         SetTrendFit();
                     }
                     break;
                 
                 case ServiceState.TunningSpoiler:
-                    if (TrendFit(7) == true)
+                    if (TrendFit((int)CarPart.Spoiler) == true)
                     {
                         SetTrendFit();
                     }
@@ -168,7 +168,7 @@ public class CarServiceIcon : MonoBehaviour
     bool IsClean()
     {
         // View entry 8 nonzero makes the icon show the wash-needed message and refuse the service.
-        if (mCar.mOrder.mCarView[8] != 0)
+        if (mCar.mOrder.mCarView[(int)CarPart.Dirt] != 0)
         {
             Interface.mPanelInfo.ShowInfo(TranslateState.ServiceNeedWash);
             return false;

@@ -50,12 +50,12 @@ public class PanelBuyCar : Panel
 	public void Show(CarOrder order)
 	{
 		// Car UI prefabs are numbered from 1 while view slot 0 is zero-based, hence the +1.
-		GameObject go = PoolManager.CreateCarUI(order.mCarView[0] + 1, mCarLocator);
+		GameObject go = PoolManager.CreateCarUI(order.mCarView[(int)CarPart.Car] + 1, mCarLocator);
 		mCarView = go.GetComponent<CarView>();
 		mCarView.transform.localScale = Vector3.one;
 		mCarView.Set(order.mCarView);
 
-		mTitle.text = Localization.Get(Licence.GetName((CarState)order.mCarView[0]));
+		mTitle.text = Localization.Get(Licence.GetName((CarState)order.mCarView[(int)CarPart.Car]));
 
 		mCashValue = order.mCash;
 

@@ -57,39 +57,39 @@ public class PanelCarChoose : Panel {
 				{
 					// The car's current colour (view slot 1) is left out, so only a different
 					// colour can be picked.
-					if(CarView.mColors[i] != mCar.mOrder.mCarView[1]){
-						AddItem(true,mRectItemsFirst).SetColor(ServiceState.PaintColor,mCar,CarView.GetColor(i),i,WantColor(1,i));
+					if(CarView.mColors[i] != mCar.mOrder.mCarView[(int)CarPart.Color]){
+						AddItem(true,mRectItemsFirst).SetColor(ServiceState.PaintColor,mCar,CarView.GetColor(i),i,WantColor((int)CarPart.Color,i));
 					}
 				}
 			break;
 			case ServiceState.PaintDetail:
 				for(int i=0;i<CarView.mDetails;i++){
-					AddItem(true,mRectItemsFirst).SetDetail(ServiceState.Next,mCar,Color.white,i,WantItem(2,i));
+					AddItem(true,mRectItemsFirst).SetDetail(ServiceState.Next,mCar,Color.white,i,WantItem((int)CarPart.Detail,i));
 				}
 				for(int i=0;i<CarView.mColors.Length;i++)
 				{
-					AddItem(false,mRectItemsSecond).SetDetailColor(ServiceState.PaintDetail,mCar,CarView.GetColor(i),i,WantColor(3,i));
+					AddItem(false,mRectItemsSecond).SetDetailColor(ServiceState.PaintDetail,mCar,CarView.GetColor(i),i,WantColor((int)CarPart.DetailColor,i));
 				}
 			break;
 			case ServiceState.PaintGraffiti:
 				for(int i=0;i<CarView.mGraffitis;i++)
 				{
-					AddItem(true,mRectItemsFirst).SetGraffiti(ServiceState.Next,mCar,Color.white,i,WantItem(4,i));
+					AddItem(true,mRectItemsFirst).SetGraffiti(ServiceState.Next,mCar,Color.white,i,WantItem((int)CarPart.Graffiti,i));
 				}
 				for(int i=0;i<CarView.mColors.Length;i++)
 				{
-					AddItem(false,mRectItemsSecond).SetGraffitiColor(ServiceState.PaintGraffiti,mCar,CarView.GetColor(i),i,WantColor(5,i));
+					AddItem(false,mRectItemsSecond).SetGraffitiColor(ServiceState.PaintGraffiti,mCar,CarView.GetColor(i),i,WantColor((int)CarPart.GraffitiColor,i));
 				}
 			break;
 			case ServiceState.TunningRim:
 				for(int i=0;i<CarView.mRims;i++){
-					AddItem(true,mRectItemsFirst).SetRim(ServiceState.TunningRim,mCar,i,WantItem(6,i));
+					AddItem(true,mRectItemsFirst).SetRim(ServiceState.TunningRim,mCar,i,WantItem((int)CarPart.Rim,i));
 				}
 			break;
 			case ServiceState.TunningSpoiler:
 				for(int i=0;i<CarView.mColors.Length;i++)
 				{
-					AddItem(true,mRectItemsFirst).SetSpoiler(ServiceState.TunningSpoiler,mCar,Helper.ToColor(CarView.mColors[i]),i,WantColor(7,i));
+					AddItem(true,mRectItemsFirst).SetSpoiler(ServiceState.TunningSpoiler,mCar,Helper.ToColor(CarView.mColors[i]),i,WantColor((int)CarPart.Spoiler,i));
 				}
 			break;
 		}

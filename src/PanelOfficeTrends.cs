@@ -101,7 +101,7 @@ public class PanelOfficeTrends : Panel {
 		foreach(TrendItem item in Trend.mList){
 			// Index 0 of the view holds the car type, so the car type stays the same while the
 			// rest of its look is regenerated.
-			item.mCarView = CarView.Generate((CarState)item.mCarView[0]);
+			item.mCarView = CarView.Generate((CarState)item.mCarView[(int)CarPart.Car]);
 			item.mCar.Set(item.mCarView);
 			// If the detail view of this trend is open, it is redrawn with the new look.
 			if(mSelected == item && mRectItemNext.parent.gameObject.activeInHierarchy){
@@ -162,12 +162,12 @@ public class PanelOfficeTrends : Panel {
 
 	public void Selected(TrendItem item){
 		mSelected = item;
-		mItemsInfo[0].Set(Content.mIconColor, Helper.ToColor(mSelected.mCarView[1]));
+		mItemsInfo[0].Set(Content.mIconColor, Helper.ToColor(mSelected.mCarView[(int)CarPart.Color]));
 		// Icon names start at 1 and stored view values start at 0, hence the +1.
-		mItemsInfo[1].Set(Content.GetIcon("Detail_"+(mSelected.mCarView[2]+1)), Helper.ToColor(mSelected.mCarView[3]));
-		mItemsInfo[2].Set(Content.GetIcon("Graffiti_"+(mSelected.mCarView[4]+1)), Helper.ToColor(mSelected.mCarView[5]));
-		mItemsInfo[3].Set(Content.GetIcon("Wheel_"+(mSelected.mCarView[6]+1)), Color.white);
-		mItemsInfo[4].Set(Content.mIconSpoiler, Helper.ToColor(mSelected.mCarView[7]));
+		mItemsInfo[1].Set(Content.GetIcon("Detail_"+(mSelected.mCarView[(int)CarPart.Detail]+1)), Helper.ToColor(mSelected.mCarView[(int)CarPart.DetailColor]));
+		mItemsInfo[2].Set(Content.GetIcon("Graffiti_"+(mSelected.mCarView[(int)CarPart.Graffiti]+1)), Helper.ToColor(mSelected.mCarView[(int)CarPart.GraffitiColor]));
+		mItemsInfo[3].Set(Content.GetIcon("Wheel_"+(mSelected.mCarView[(int)CarPart.Rim]+1)), Color.white);
+		mItemsInfo[4].Set(Content.mIconSpoiler, Helper.ToColor(mSelected.mCarView[(int)CarPart.Spoiler]));
 		ShowItems(false);
 	}
 

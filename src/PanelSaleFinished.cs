@@ -52,7 +52,7 @@ public class PanelSaleFinished : Panel
         mCar = car;
 
         // Car UI prefabs are numbered from 1 while view slot 0 is zero-based, hence the +1.
-        GameObject go = PoolManager.CreateCarUI(car.mOrder.mCarView[0] + 1, mCarLocator);
+        GameObject go = PoolManager.CreateCarUI(car.mOrder.mCarView[(int)CarPart.Car] + 1, mCarLocator);
         mCarView = go.GetComponent<CarView>();
         mCarView.transform.localScale = Vector3.one;
         mCarView.Set(mCar.mOrder.mCarView);

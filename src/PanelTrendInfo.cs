@@ -39,11 +39,11 @@ public class PanelTrendInfo : Panel
 
         // Paint has only a colour, so the same check serves as both item and colour match; wheels
         // likewise.
-        AddSingleItem(Content.mIconColor, Helper.ToColor(trend[1]), Check(car, trend, 1), Check(car, trend, 1));
-        AddSingleItem(Content.GetIcon("Detail_" + (trend[2] + 1)), Helper.ToColor(trend[3]), Check(car, trend, 2), Check(car, trend, 3));
-        AddSingleItem(Content.GetIcon("Graffiti_" + (trend[4] + 1)) , Helper.ToColor(trend[5]), Check(car, trend, 4), Check(car, trend, 5));
-        AddSingleItem(Content.GetIcon("Wheel_" + (trend[6] + 1)), Color.white , Check(car, trend, 6), Check(car, trend, 6));
-        AddSingleItem(Content.mIconSpoiler, Helper.ToColor(trend[7]), Check(car, trend, 7), Check(car, trend, 7));
+        AddSingleItem(Content.mIconColor, Helper.ToColor(trend[(int)CarPart.Color]), Check(car, trend, (int)CarPart.Color), Check(car, trend, (int)CarPart.Color));
+        AddSingleItem(Content.GetIcon("Detail_" + (trend[(int)CarPart.Detail] + 1)), Helper.ToColor(trend[(int)CarPart.DetailColor]), Check(car, trend, (int)CarPart.Detail), Check(car, trend, (int)CarPart.DetailColor));
+        AddSingleItem(Content.GetIcon("Graffiti_" + (trend[(int)CarPart.Graffiti] + 1)) , Helper.ToColor(trend[(int)CarPart.GraffitiColor]), Check(car, trend, (int)CarPart.Graffiti), Check(car, trend, (int)CarPart.GraffitiColor));
+        AddSingleItem(Content.GetIcon("Wheel_" + (trend[(int)CarPart.Rim] + 1)), Color.white , Check(car, trend, (int)CarPart.Rim), Check(car, trend, (int)CarPart.Rim));
+        AddSingleItem(Content.mIconSpoiler, Helper.ToColor(trend[(int)CarPart.Spoiler]), Check(car, trend, (int)CarPart.Spoiler), Check(car, trend, (int)CarPart.Spoiler));
 
         mInfo.text = Localization.Get(TranslateState.SaleFinishedTrendsInfo, mCorrect, Trend.CheckCar(car, ref mTrend));
 

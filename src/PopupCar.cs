@@ -186,7 +186,7 @@ public class PopupCar : Popup
     private void SetService(CarService service, ref int pos)
     {
         // Car wash is offered only when slot 8 of the car's view array is 1.
-        if (service.mData.mType == ServiceState.WashCar && mCar.mOrder.mCarView[8] != 1)
+        if (service.mData.mType == ServiceState.WashCar && mCar.mOrder.mCarView[(int)CarPart.Dirt] != 1)
         {
             return;
         }
