@@ -127,7 +127,7 @@ public class AdvertisingItem : MonoBehaviour
             mTime.text = Helper.ToMinutesTime(mAdvertising.mTime);
 
             // mTime reaching 0 or below returns false.
-            return mAdvertising.mTime > 0 ? true : false;
+            return mAdvertising.mTime > 0;
         }
 
         if (mTimer.enabled)

@@ -155,7 +155,7 @@ public class CarOrderItem : MonoBehaviour
 
         mTime.text = Helper.ToMinutesTime(mOrder.mTime);
 
-        return mOrder.mTime > 0 ? true : false;
+        return mOrder.mTime > 0;
     }
 
     public void onClick()

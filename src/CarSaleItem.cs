@@ -159,7 +159,7 @@ public class CarSaleItem : MonoBehaviour
 
         mTime.text = Helper.ToMinutesTime(mOrder.mTime);
 
-        return mOrder.mTime > 0 ? true : false;
+        return mOrder.mTime > 0;
     }
 
     Transform GetService(CarService service)

@@ -98,7 +98,7 @@ public class CarServiceIcon : MonoBehaviour
     {
         // The car's view and its trend array share indexes, so a given position is compared
         // against the same position.
-        return mCar.mOrder.mCarView[index] == mCar.mTrend[index] ? true : false;
+        return mCar.mOrder.mCarView[index] == mCar.mTrend[index];
     }
 
     public void onClick()

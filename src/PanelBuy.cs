@@ -72,7 +72,7 @@ public class PanelBuy : Panel
 		mCashValue = cash;
 
 		// Cash is checked when shown; the diamond price is checked only on click.
-		mCashButton.interactable = Player.mCash < mCashValue ? false : true;
+		mCashButton.interactable = Player.mCash >= mCashValue;
 
 		mPoints.text = Helper.ToPoints(mCashValue);
 		mCashCount.text = Helper.ToNumber(mCashValue);

@@ -61,7 +61,7 @@ public class PanelBuyCar : Panel
 
 		// The sale row charges without a check, so the cash button is only pressable with the
 		// money; the diamond price is checked on click.
-		mCashButton.interactable = Player.mCash < mCashValue ? false : true;
+		mCashButton.interactable = Player.mCash >= mCashValue;
 
 		mCashCount.text = Helper.ToNumber(mCashValue);
 		mDiamondsCount.text = Helper.ToDiamonds(mCashValue);

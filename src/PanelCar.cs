@@ -204,6 +204,6 @@ public class PanelCar : Panel {
 	}
 
 	public bool IsCar(Car car){
-		return mCar == car ? true : false;
+		return mCar == car;
 	}
 }

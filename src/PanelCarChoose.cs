@@ -103,16 +103,16 @@ public class PanelCarChoose : Panel {
 	/// </summary>
 	private bool WantItem(int element,int index){
 		if(mCar.mOrder.mType == OrderState.Sale){
-			return mCar.mTrend[element] == index ? true : false;
+			return mCar.mTrend[element] == index;
 		}
-		return mCar.mOrder.mCarWant[element] == index ? true : false;
+		return mCar.mOrder.mCarWant[element] == index;
 	}
 
 	private bool WantColor(int element,int index){
 		if(mCar.mOrder.mType == OrderState.Sale){
-			return mCar.mTrend[element] == CarView.mColors[index] ? true : false;
+			return mCar.mTrend[element] == CarView.mColors[index];
 		}
-		return mCar.mOrder.mCarWant[element] == CarView.mColors[index] ? true : false;
+		return mCar.mOrder.mCarWant[element] == CarView.mColors[index];
 	}
 
 	/// <summary>

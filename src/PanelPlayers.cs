@@ -94,7 +94,7 @@ public class PanelPlayers : Panel
 	public void SetRemove()
 	{
 		// Removal needs at least two profiles, so one always remains.
-		mRemove.interactable = mItems.Count > 1 ? true : false;
+		mRemove.interactable = mItems.Count > 1;
 		mRemoveIcon.sprite = mRemove.interactable ? Content.GetIcon("Remove") : Content.GetIcon("Remove_Inactive");
 	}
 

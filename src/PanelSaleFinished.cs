@@ -47,7 +47,7 @@ public class PanelSaleFinished : Panel
     {
         // Cleared first so a previous sale's trend badge never stays visible while the car is
         // rebuilt.
-        mTrendDone.gameObject.SetActive(false); ;
+        mTrendDone.gameObject.SetActive(false);
 
         mCar = car;
 
@@ -60,8 +60,8 @@ public class PanelSaleFinished : Panel
         // Оцениваем тренд
         mTrendPercentValue = Trend.CheckCar(car.mOrder.mCarView, ref mTrend);
         // Exactly 100 shows the done badge; anything lower shows the trend check button instead.
-        mTrendDone.gameObject.SetActive(mTrendPercentValue == 100 ? true : false);
-        mTrendCheck.gameObject.SetActive(mTrendPercentValue == 100 ? false : true);
+        mTrendDone.gameObject.SetActive(mTrendPercentValue == 100);
+        mTrendCheck.gameObject.SetActive(mTrendPercentValue != 100);
 
         // A full match doubles the order cash; partial matches pay half the percent, e.g. cash
         // 1000 at 60% gives 300.

@@ -55,7 +55,7 @@ public class PanelTrendInfo : Panel
 
     bool Check(int[] car, int[] trend, int index)
     {
-        return car[index] == trend[index] ? true : false;
+        return car[index] == trend[index];
     }
 
     public void AddSingleItem(Sprite icon, Color color, bool correctedItem, bool correctedColor)
