@@ -197,7 +197,7 @@ public class PopupCar : Popup
         // e.g. a third 50-wide icon comes at pos 120 and the row moves to -60.
         mServices.GetComponent<RectTransform>().localPosition = new Vector3((-pos) / 2, mServices.localPosition.y, 0);
         RectTransform rect = item.GetComponent<RectTransform>();
-        rect.localPosition = new Vector3((float)pos, 40, 0);
+        rect.localPosition = new Vector3(pos, 40, 0);
         rect.localScale = Vector3.one;
         // Next icon starts after this one's width plus a 10-unit gap.
         pos += (int)rect.sizeDelta.x + 10;
@@ -263,9 +263,9 @@ public class PopupCar : Popup
 		
         mBuildingIcons[building].gameObject.SetActive(true);
 		RectTransform rect = mBuildingIcons[building].GetComponent<RectTransform>();
-		rect.localPosition = new Vector2((float) pos, 0);
+		rect.localPosition = new Vector2(pos, 0);
 		// The row width grows by each icon plus a 5-unit gap, the same step as pos.
-		mServicesInfoRect.sizeDelta += new Vector2((float)((int)rect.sizeDelta.x + 5), 0);    
+		mServicesInfoRect.sizeDelta += new Vector2((int)rect.sizeDelta.x + 5, 0);    
 		pos += (int)rect.sizeDelta.x + 5; 
 	}
 
