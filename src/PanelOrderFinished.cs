@@ -57,8 +57,8 @@ public class PanelOrderFinished : Panel
 		}
 		// The first car-view entry plus one selects the UI car prefab; the full array then styles
 		// it.
-		GameObject car2 = PoolManager.CreateCarUI(car.mOrder.mCarView[(int)CarPart.Car] + 1, mCarLocator);
-		mCarView = car2.GetComponent<CarView>();
+		GameObject carObject = PoolManager.CreateCarUI(car.mOrder.mCarView[(int)CarPart.Car] + 1, mCarLocator);
+		mCarView = carObject.GetComponent<CarView>();
 		mCarView.transform.localScale = Vector3.one;
 		mCarView.Set(mCar.mOrder.mCarView);
 	}
