@@ -20,7 +20,7 @@ public class AdvertisingItem : MonoBehaviour
     /// Cleared while a question or warning panel is open, so UpdateTime pauses both counters until
     /// the player answers.
     /// </summary>
-    bool mTiminig = true;
+    bool mTiming = true;
 
     [NonSerialized]
     public Image mIcon;
@@ -70,7 +70,7 @@ public class AdvertisingItem : MonoBehaviour
 
     public void Set(Advertising advertising)
     {
-        mTiminig = true;
+        mTiming = true;
 
         mTopWindow.sprite = Content.mWindowBar;
         mButton.interactable = true;
@@ -116,7 +116,7 @@ public class AdvertisingItem : MonoBehaviour
     /// </summary>
     public bool UpdateTime()
     {
-        if (!mTiminig)
+        if (!mTiming)
         {
             return true;
         }
@@ -193,7 +193,7 @@ public class AdvertisingItem : MonoBehaviour
 
     public void onClick()
     {
-        mTiminig = false;
+        mTiming = false;
 
         // A billboard is reserved before asking; Resigned releases it if the player declines.
         mAdvertising.SetBillboard();
@@ -223,7 +223,7 @@ public class AdvertisingItem : MonoBehaviour
     {
         Interface.mPanelWarning.Hide();
         Interface.mPanelOfficeAdvertising.ShowSilent();
-        mTiminig = true;
+        mTiming = true;
     }
 
     public void Accepted()
@@ -232,7 +232,7 @@ public class AdvertisingItem : MonoBehaviour
 
         Interface.mPanelQuestion.Hide();
         Interface.mPanelOfficeAdvertising.ShowSilent();
-        mTiminig = true;
+        mTiming = true;
 
         // The offer is no longer new once it runs, so the panel's count of new items is refreshed.
         mNew = false;
@@ -246,6 +246,6 @@ public class AdvertisingItem : MonoBehaviour
 
         mAdvertising.ReleaseBillboard();
 
-        mTiminig = true;
+        mTiming = true;
     }
 }

@@ -32,7 +32,7 @@ public class CarOrderItem : MonoBehaviour
 
     private Transform mCarLocator;
 
-    private bool mTiminig = true;
+    private bool mTiming = true;
     
     void Awake()
     {
@@ -147,7 +147,7 @@ public class CarOrderItem : MonoBehaviour
     {
         // The timer is paused while the question panel is open, so the order cannot expire while
         // the player decides.
-        if (mTiminig == true)
+        if (mTiming == true)
         {
             // The time can go negative here; only the return value reports expiry.
             mOrder.mTime -= 1;
@@ -160,7 +160,7 @@ public class CarOrderItem : MonoBehaviour
 
     public void onClick()
     {
-        mTiminig = false;
+        mTiming = false;
 
         if (mOrder.mType == OrderState.Order)
         {
@@ -185,7 +185,7 @@ public class CarOrderItem : MonoBehaviour
 
     public void Accepted()
     {
-        mTiminig = true;
+        mTiming = true;
 
         Interface.SetBlackScreen(false, true);
 
@@ -208,7 +208,7 @@ public class CarOrderItem : MonoBehaviour
 
     public void Resigned()
     {
-        mTiminig = true;
+        mTiming = true;
 
         Interface.mPanelQuestion.Hide();
 

@@ -31,7 +31,7 @@ public class CarSaleItem : MonoBehaviour
     
     private int[] mTrend;
 
-    private bool mTiminig = true;
+    private bool mTiming = true;
     
     void Awake()
     {
@@ -152,7 +152,7 @@ public class CarSaleItem : MonoBehaviour
     public bool UpdateTime()
     {
         // The clock stops only while the buy panel is open: short of diamonds it closes without BuyCancel.
-        if (mTiminig == true || !Interface.mPanelBuyCar.gameObject.activeSelf)
+        if (mTiming == true || !Interface.mPanelBuyCar.gameObject.activeSelf)
         {
             mOrder.mTime -= 1;
         }
@@ -176,7 +176,7 @@ public class CarSaleItem : MonoBehaviour
 
     public void onClick()
     {
-        mTiminig = false;
+        mTiming = false;
 
         if (mOrder.mType == OrderState.Order)
         {
@@ -220,7 +220,7 @@ public class CarSaleItem : MonoBehaviour
 
     public void BuyCancel()
     {
-        mTiminig = true;
+        mTiming = true;
 
         Interface.mPanelBuyCar.Hide();
 
@@ -236,7 +236,7 @@ public class CarSaleItem : MonoBehaviour
 
     public void Bought()
     {
-        mTiminig = true;
+        mTiming = true;
         
         Interface.SetBlackScreen(false, true);
 

@@ -237,7 +237,7 @@ public class Interface : MonoBehaviour
     }
 
     // Задать состояние черного экрана
-    public static void SetBlackScreen(bool state, bool hideoptions)
+    public static void SetBlackScreen(bool state, bool hideOptions)
     {
         // The fade object is always activated; the Fade flag alone decides fading in or out, so it
         // stays active once first used.
@@ -256,7 +256,7 @@ public class Interface : MonoBehaviour
             mButtonPlayer.interactable = !state;
             mButtonExit.interactable = !state;
 
-            if (hideoptions == true)
+            if (hideOptions == true)
             {
                 mPanelOptionsBar.Hide();
             }

@@ -38,13 +38,13 @@ public class PanelOfficeAchievements : Panel
         go.transform.SetParent(mItems, false);
         go.GetComponent<AchievementItem>().Set(achievement);
 
-        RectTransform rect_transform = go.GetComponent<RectTransform>();
+        RectTransform rectTransform = go.GetComponent<RectTransform>();
         // Items fill two rows column by column: odd child counts go to the upper row and even ones
         // to the lower. For example, the third item goes at x = 1 * (width + 20) in the upper row.
-        rect_transform.localPosition = new Vector3((mItems.childCount - 1) / 2 * (rect_transform.sizeDelta.x + 20), mItems.childCount % 2 == 0 ? -rect_transform.sizeDelta.y * 0.5f - 10 : rect_transform.sizeDelta.y * 0.5f + 10, 0);
-        rect_transform.localScale = Vector3.one;
+        rectTransform.localPosition = new Vector3((mItems.childCount - 1) / 2 * (rectTransform.sizeDelta.x + 20), mItems.childCount % 2 == 0 ? -rectTransform.sizeDelta.y * 0.5f - 10 : rectTransform.sizeDelta.y * 0.5f + 10, 0);
+        rectTransform.localScale = Vector3.one;
         // Content width is the number of columns, a last column with one item included.
-        mRectItems.sizeDelta = new Vector2((mItems.childCount + 1) / 2 * (rect_transform.sizeDelta.x + 20), mRectItems.sizeDelta.y);
+        mRectItems.sizeDelta = new Vector2((mItems.childCount + 1) / 2 * (rectTransform.sizeDelta.x + 20), mRectItems.sizeDelta.y);
     }
 
     public override void Hide() //Скрыть

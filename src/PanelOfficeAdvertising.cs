@@ -84,19 +84,19 @@ public class PanelOfficeAdvertising : Panel
     {
         GameObject go = PoolManager.CreateAdvertisingItem(mPanel);
         go.transform.localScale = Vector3.one;
-        AdvertisingItem advertising_item = go.GetComponent<AdvertisingItem>();
-        advertising_item.Set(advertising);
-        mItems.Add(advertising_item);
+        AdvertisingItem advertisingItem = go.GetComponent<AdvertisingItem>();
+        advertisingItem.Set(advertising);
+        mItems.Add(advertisingItem);
 
         // Items added while the panel is closed are marked as new and counted on the office badge.
         if (gameObject.activeInHierarchy == false)
         {
-            advertising_item.mNew = true;
+            advertisingItem.mNew = true;
             CountNew();
         }
 
         SetBillboardInfo();
-        return advertising_item;
+        return advertisingItem;
     }
 
     public void CountNew() //Пересчет новых реклам

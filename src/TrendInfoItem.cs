@@ -25,9 +25,9 @@ public class TrendInfoItem : MonoBehaviour
         mItem.SetNativeSize();
 	}
 	
-	public void Set(bool correctdItem, bool correctdColor)
+	public void Set(bool correctItem, bool correctColor)
     {
-		if (correctdItem && correctdColor)
+		if (correctItem && correctColor)
 		{
 			mWindow.sprite = Content.mWindowBarActive;
 		}
