@@ -262,7 +262,7 @@ public class PoolManager {
 
 			item.SetActive(true);
 		}else{
-			item = (GameObject)GameObject.Instantiate(prefab);
+			item = GameObject.Instantiate(prefab);
 		}
 
 		item.transform.SetParent(parent, false);
@@ -288,7 +288,7 @@ public class PoolManager {
 
 			item.SetActive(true);
 		}else{
-			item = (GameObject)GameObject.Instantiate(prefab);
+			item = GameObject.Instantiate(prefab);
 		}
 
 		item.transform.SetParent(parent, false);

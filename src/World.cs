@@ -600,7 +600,7 @@ public class World
         float x = 0.0f;
         float y = 0.0f;
         GetPosition(row, col, ref x, ref y);
-        GameObject obj = Object.Instantiate(front ? Content.mPrefabBillboardFront : Content.mPrefabBillboardSide) as GameObject;
+        GameObject obj = Object.Instantiate(front ? Content.mPrefabBillboardFront : Content.mPrefabBillboardSide);
         obj.transform.parent = mBillboards.transform;
         obj.transform.localPosition = new Vector3(x, y, 0.0f) - obj.transform.Find("Ground").localPosition;
         obj.transform.localScale = Vector3.one;

@@ -85,7 +85,7 @@ public class WorldPoolManager : MonoBehaviour
         {
             // Unlike ground and fence, a new grass is not parented to the grass pool; it stays at
             // the scene root until DestroyGrass moves it.
-            GameObject obj = (GameObject)Instantiate(Content.mPrefabGrass);
+            GameObject obj = Instantiate(Content.mPrefabGrass);
 
             mGrass.Add(obj);
         }
@@ -116,7 +116,7 @@ public class WorldPoolManager : MonoBehaviour
         //Cria uma nova se não existe mais nenhuma livre
         if (mGround.Count == 0)
         {
-            GameObject obj = (GameObject)Instantiate(Content.mPrefabGround);
+            GameObject obj = Instantiate(Content.mPrefabGround);
 
             mGround.Add(obj);
             obj.transform.SetParent(mGroundPool);
@@ -144,7 +144,7 @@ public class WorldPoolManager : MonoBehaviour
         //Cria uma nova se não existe mais nenhuma livre
         if (mGroundInfo.Count == 0)
         {
-            GameObject obj = (GameObject)Instantiate(Content.mPrefabGroundInfo);
+            GameObject obj = Instantiate(Content.mPrefabGroundInfo);
 
             mGroundInfo.Add(obj);
             obj.transform.SetParent(mGroundInfoPool);
@@ -179,7 +179,7 @@ public class WorldPoolManager : MonoBehaviour
         if (mFence.Count == 0 || newFence == null)
         {
             // id indexes Content.mFenceObjects directly, so an id outside its range throws here.
-            GameObject obj = (GameObject)Instantiate(Content.mFenceObjects[id]);
+            GameObject obj = Instantiate(Content.mFenceObjects[id]);
 
             mFence.Add(obj);
             obj.transform.SetParent(mFencePool);
