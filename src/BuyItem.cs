@@ -228,7 +228,7 @@ public class BuyItem : MonoBehaviour
             // so it is bought only once.
             if (World.mGroundType == GroundState.Concrete)
             {
-                World.SetGrand(GroundState.Asphalt);
+                World.SetGround(GroundState.Asphalt);
             }
 
             Interface.mPanelOfficeBuy.Remove(mBuy);

@@ -239,7 +239,7 @@ public class Content
 	}
 
 	/// <summary>
-	/// The texture's name equals the name asked for; World.SetGrand builds new names from it.
+	/// The texture's name equals the name asked for; World.SetGround builds new names from it.
 	/// </summary>
 	public static Texture2D GetGroundTexture(string name)
 	{

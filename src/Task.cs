@@ -185,7 +185,7 @@ public class Task
 		// the static Set.
 		if (genre == TaskGenreState.Career)
 		{
-			CheckCarrer(data);
+			CheckCareer(data);
 		}
 	}
 
@@ -195,7 +195,7 @@ public class Task
 		Interface.mPanelOfficeTasks.Add(task);
 	}
 
-	private static void CheckCarrer(TaskData data)
+	private static void CheckCareer(TaskData data)
 	{
 		switch (data.mCareer)
 		{

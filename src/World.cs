@@ -310,31 +310,31 @@ public class World
 
         // Corner, edge and entry tiles get fixed suffixes. The two left-edge tiles at mEntry and
         // mEntry + 1 form the gap for the gate.
-        CreateGrand(0, 0).material.mainTexture = Content.GetGroundTexture(mGroundType + "_5");
-        CreateGrand(mRows - 1, 0).material.mainTexture = Content.GetGroundTexture(mGroundType + "_6");
-        CreateGrand(0, mCols - 1).material.mainTexture = Content.GetGroundTexture(mGroundType + "_7");
-        CreateGrand(mRows - 1, mCols - 1).material.mainTexture = Content.GetGroundTexture(mGroundType + "_8");
-        CreateGrand(mEntry, 0).material.mainTexture = Content.GetGroundTexture(mGroundType + "_16");
-        CreateGrand(mEntry + 1, 0).material.mainTexture = Content.GetGroundTexture(mGroundType + "_17");
+        CreateGround(0, 0).material.mainTexture = Content.GetGroundTexture(mGroundType + "_5");
+        CreateGround(mRows - 1, 0).material.mainTexture = Content.GetGroundTexture(mGroundType + "_6");
+        CreateGround(0, mCols - 1).material.mainTexture = Content.GetGroundTexture(mGroundType + "_7");
+        CreateGround(mRows - 1, mCols - 1).material.mainTexture = Content.GetGroundTexture(mGroundType + "_8");
+        CreateGround(mEntry, 0).material.mainTexture = Content.GetGroundTexture(mGroundType + "_16");
+        CreateGround(mEntry + 1, 0).material.mainTexture = Content.GetGroundTexture(mGroundType + "_17");
         for (int r = 1; r < mEntry; r++)
         {
-            CreateGrand(r, 0).material.mainTexture = Content.GetGroundTexture(mGroundType + "_4");
+            CreateGround(r, 0).material.mainTexture = Content.GetGroundTexture(mGroundType + "_4");
         }
         for (int r = mEntry + 2; r < mRows - 1; r++)
         {
-            CreateGrand(r, 0).material.mainTexture = Content.GetGroundTexture(mGroundType + "_4");
+            CreateGround(r, 0).material.mainTexture = Content.GetGroundTexture(mGroundType + "_4");
         }
         for (int r = 1; r < mRows - 1; r++)
         {
-            CreateGrand(r, mCols - 1).material.mainTexture = Content.GetGroundTexture(mGroundType + "_3");
+            CreateGround(r, mCols - 1).material.mainTexture = Content.GetGroundTexture(mGroundType + "_3");
         }
         for (int c = 1; c < mCols - 1; c++)
         {
-            CreateGrand(0, c).material.mainTexture = Content.GetGroundTexture(mGroundType + "_1");
+            CreateGround(0, c).material.mainTexture = Content.GetGroundTexture(mGroundType + "_1");
         }
         for (int c = 1; c < mCols - 1; c++)
         {
-            CreateGrand(mRows - 1, c).material.mainTexture = Content.GetGroundTexture(mGroundType + "_2");
+            CreateGround(mRows - 1, c).material.mainTexture = Content.GetGroundTexture(mGroundType + "_2");
         }
         for (int r = 1; r < mRows - 1; r++)
         {
@@ -344,11 +344,11 @@ public class World
                 // upper bound of Random.Range(int, int) is exclusive.
                 if (Random.Range(0, 5) == 0)
                 {
-                    CreateGrand(r, c).material.mainTexture = Content.GetGroundTexture(mGroundType + "_" + Random.Range(9, 15));
+                    CreateGround(r, c).material.mainTexture = Content.GetGroundTexture(mGroundType + "_" + Random.Range(9, 15));
                 }
                 else
                 {
-                    CreateGrand(r, c).material.mainTexture = Content.GetGroundTexture(mGroundType + "_0");
+                    CreateGround(r, c).material.mainTexture = Content.GetGroundTexture(mGroundType + "_0");
                 }
             }
         }
@@ -448,7 +448,7 @@ public class World
         BuyData.SetAreaPrice();
     }
 
-    private static Renderer CreateGrand(int row, int col)
+    private static Renderer CreateGround(int row, int col)
     {
         float x = 0.0f;
         float y = 0.0f;
@@ -474,7 +474,7 @@ public class World
     /// Swaps textures by replacing the old type prefix with the new one in each texture name. This
     /// relies on every ground texture name starting with the enum name before '_'.
     /// </summary>
-    public static void SetGrand(GroundState type)
+    public static void SetGround(GroundState type)
     {
         string id1 = mGroundType.ToString().Split('_')[0];
         mGroundType = type;
