@@ -50,7 +50,7 @@ public class PanelOfficeBuy : Panel
     {
         foreach (BuyItem buy in mItems)
         {
-            buy.GetComponent<BuyItem>().SetBuyInfo();
+            buy.SetBuyInfo();
         }
     }
 
