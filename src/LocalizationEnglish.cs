@@ -64,8 +64,6 @@ public class LocalizationEnglish : Localization {
 		mText[ 16] = "Diamonds";
 		mText[ 17] = "Developers";
 		mText[ 18] = "Publisher";
-		// Same word as slot 44, but the two are separate slots, so the Workshop and Tuning entries
-		// can differ in other languages.
 		mText[ 19] = "Team";
 		mText[ 20] = "Music";
 		mText[ 21] = "Audio";
@@ -83,7 +81,6 @@ public class LocalizationEnglish : Localization {
 
 		// AdsPermissionWindow
 		mText[ 27] = "From time to time, the game will display ads. You will receive one Diamond for each ad.";
-		// Slots 74 to 81 are one-line guide texts, one for each game area.
 		mText[ 28] = "Do you want to watch an advertisement and get an additional Diamond?";
 
 		// OptionsWindow
@@ -92,7 +89,6 @@ public class LocalizationEnglish : Localization {
 		mText[ 31] = "Connect";
 		mText[ 32] = "Turn off ads";
 		mText[ 33] = "Recommended games";
-		// Nine model names. The license and trend texts refer to these by name.
 		mText[ 34] = "Fullscreen";
 
 		// PlayerWindow
@@ -119,7 +115,6 @@ public class LocalizationEnglish : Localization {
 		mText[ 44] = "Engine";
 		mText[ 45] = "Chassis";
 		mText[ 46] = "Wheels";
-		// The quotes are escaped so the inserted player name shows inside quotation marks.
 		mText[ 47] = "Electrics";
 		mText[ 48] = "Car Wash";
 		mText[ 49] = "Washing";
@@ -130,6 +125,8 @@ public class LocalizationEnglish : Localization {
 		mText[ 54] = "Details";
 		mText[ 55] = "Graffiti";
 		mText[ 56] = "Tuning";
+		// Same word as slot 44, but the two are separate slots, so the Workshop and Tuning entries
+		// can differ in other languages.
 		mText[ 57] = "Engine";
 		mText[ 58] = "Suspension";
 		mText[ 59] = "Rims";
@@ -157,6 +154,7 @@ public class LocalizationEnglish : Localization {
 		mText[ 73] = "Tasks";
 
 		// GuideWindow
+		// Slots 74 to 81 are one-line guide texts, one for each game area.
 		mText[ 74] = "Choose a car and perform all the necessary Services!";
 		mText[ 75] = "Buy a car, then repair and modernize it. Sell the car at the maximum profit!";
 		mText[ 76] = "Buy Licenses in order to repair more types of cars!";
@@ -167,6 +165,7 @@ public class LocalizationEnglish : Localization {
 		mText[ 81] = "Complete Tasks and earn additional Diamonds!";
 
 		// Car Names
+		// Nine model names. The license and trend texts refer to these by name.
 		mText[ 82] = "Caronado";
 		mText[ 83] = "Giant";
 		mText[ 84] = "Aisan";
@@ -207,8 +206,6 @@ public class LocalizationEnglish : Localization {
 		// OptionsWindow
 		mText[100] = "Do you want to disconnect from Facebook?";
 		mText[101] = "Do you want to connect to Google Play to compare your achievements with others?";
-		// The license achievements name the models from slot 84 on. Their spelling should match
-		// the car names in slots 82 to 90.
 		mText[102] = "Do you want to disconnect from Google Play?";
 		mText[103] = "Do you want to connect to Game Center to compare your achievements with others?";
 		mText[104] = "Do you want to disconnect from Game Center?";
@@ -220,6 +217,7 @@ public class LocalizationEnglish : Localization {
 		mText[106] = "Do you want to restore items bought earlier?";
 
 		// PlayerWindow
+		// The quotes are escaped so the inserted player name shows inside quotation marks.
 		mText[107] = "Are you sure you want to remove \"%v\"?";
 
 		// BuildingMover
@@ -245,10 +243,10 @@ public class LocalizationEnglish : Localization {
 		mText[117] = "Best result";
 
 		// Achievements
-		mText[118] = "Earn";
-		mText[119] = "Earned: %v";
 		// Slots 118 to 167 come in pairs: a goal, then a progress text whose "%v" takes the
 		// current count.
+		mText[118] = "Earn";
+		mText[119] = "Earned: %v";
 		mText[120] = "Earn Points";
 		mText[121] = "Points earned: %v";
 		mText[122] = "Buy Buildings";
@@ -257,8 +255,6 @@ public class LocalizationEnglish : Localization {
 		mText[125] = "Upgrades made: %v";
 		mText[126] = "Buy Services";
 		mText[127] = "Services bought: %v";
-		// From here to 247 the texts come in pairs of a short advert name and its "has ended"
-		// message.
 		mText[128] = "Buy Licenses";
 		mText[129] = "Licenses bought: %v";
 		mText[130] = "Complete Tasks";
@@ -267,8 +263,6 @@ public class LocalizationEnglish : Localization {
 		mText[133] = "Advertisement rented: %v";
 		mText[134] = "Complete an Order";
 		mText[135] = "Order completed: %v";
-		// Tutorial texts. They are shown in the slot order only if the caller steps through them
-		// that way; a new line added in the middle needs its own slot rather than a renumbering.
 		mText[136] = "Sell cars";
 		mText[137] = "Cars sold: %v";
 		mText[138] = "Sell in 100% Trends";
@@ -278,8 +272,6 @@ public class LocalizationEnglish : Localization {
 		mText[142] = "Repair Chassis";
 		mText[143] = "Chassis repaired: %v";
 		mText[144] = "Repair Engines";
-		// Slots 257 and 258 differ only in "Touch" and "Click". The same pattern holds for
-		// 298/299, 301/302 and 305/306, so an edit to one should be made to its pair.
 		mText[145] = "Engines repaired: %v";
 		mText[146] = "Repair Electrics";
 		mText[147] = "Electrics repaired: %v";
@@ -317,20 +309,20 @@ public class LocalizationEnglish : Localization {
 		mText[179] = "Bought Service in the Car Wash: Cleaning";
 		mText[180] = "Buy Service in the Car Wash: Waxing";
 		mText[181] = "Bought Service in the Car Wash: Waxing";
-		// Slots 294 and 295 differ only in the reward, Diamonds or Money, and are kept as a pair.
 		mText[182] = "Buy service in the Paint Shop: Details";
 		mText[183] = "Bought Service in the Paint Shop: Details";
 		mText[184] = "Buy Service in the Paint Shop: Graffiti";
 		mText[185] = "Bought Service in the Paint Shop: Graffiti";
 		mText[186] = "Buy Service in Tuning: Suspension";
 		mText[187] = "Bought Service in Tuning: Suspension";
-		// Bracketed texts are short action hints that go with a tutorial step.
 		mText[188] = "Buy Service in Tuning: Rims";
 		mText[189] = "Bought Service in Tuning: Rims";
 		mText[190] = "Buy Service in Tuning: Spoilers";
 		mText[191] = "Bought Service in Tuning: Spoilers";
 		mText[192] = "Buy an Area";
 		mText[193] = "Area bought";
+		// The license tasks name the models from slot 84 on. Their spelling should match
+		// the car names in slots 82 to 90.
 		mText[194] = "Buy a License: Aisan";
 		mText[195] = "Bought a License: Aisan";
 		mText[196] = "Buy a License: Stratos";
@@ -343,8 +335,6 @@ public class LocalizationEnglish : Localization {
 		mText[203] = "Bought a License: Olsen";
 		mText[204] = "Buy a License: Sceo";
 		mText[205] = "Bought a License: Sceo";
-		// From here to 330 the lines make up one story sequence, so their order carries the
-		// meaning.
 		mText[206] = "Repair a car";
 		mText[207] = "Car repaired: %v";
 		mText[208] = "Sell a car";
@@ -358,7 +348,6 @@ public class LocalizationEnglish : Localization {
 		mText[216] = "Repair the Engine";
 		mText[217] = "Engine repaired: %v";
 		mText[218] = "Repair Electrics";
-		// Same wording as slot 117. Both slots are kept because callers can read either one.
 		mText[219] = "Electrics repaired: %v";
 		mText[220] = "Wash the car";
 		mText[221] = "Car washed: %v";
@@ -380,6 +369,8 @@ public class LocalizationEnglish : Localization {
 		mText[237] = "Rims tuned: %v";
 		mText[238] = "Tune the Spoilers";
 		mText[239] = "Spoilers tuned: %v";
+		// From here to 247 the texts come in pairs of a short advert name and its "has ended"
+		// message.
 		mText[240] = "Diner Mania";
 		mText[241] = "The Advertisement of Diner Mania has ended";
 		mText[242] = "CMS";
@@ -390,6 +381,8 @@ public class LocalizationEnglish : Localization {
 		mText[247] = "The Advertisement of Truck Fix Simulator 2014 has ended";
 
 		// Tutorial
+		// Tutorial texts. They are shown in the slot order only if the caller steps through them
+		// that way; a new line added in the middle needs its own slot rather than a renumbering.
 		mText[248] = "Welcome to Car Mechanic Manager.";
 		mText[249] = "This is your Office. You manage various elements of the game here.";
 		mText[250] = "First, we need to be able to repair cars.";
@@ -399,6 +392,8 @@ public class LocalizationEnglish : Localization {
 		mText[254] = "A building can be moved to any free area.";
 		mText[255] = "Later on, you will be able to expand the company's area in order to have more buildings.";
 		mText[256] = "Move the building in any direction.";
+		// Slots 257 and 258 differ only in "Touch" and "Click". The same pattern holds for
+		// 298/299, 301/302 and 305/306, so an edit to one should be made to its pair.
 		mText[257] = "Well done! Touch anywhere outside the building to confirm its new location.";
 		mText[258] = "Well done! Click anywhere outside the building to confirm its new location.";
 		mText[259] = "Let's check what we can do in our Workshop.";
@@ -427,8 +422,6 @@ public class LocalizationEnglish : Localization {
 		mText[282] = "Start washing the car.";
 		mText[283] = "This is all we can do for now. It's worth buying other buildings to make the most of the current Trends!";
 		mText[284] = "A car made according to the Trends will sell for a higher price. Trends can be checked at any time.";
-		// From here on the past-tense lines begin with the service ("Suspension tuned"), unlike
-		// the lines above. Callers only read the slot, so the wording can be changed freely.
 		mText[285] = "In the Trends section, we can only see the cars we have a License for. Currently, we can see information about only one model.";
 		mText[286] = "Let's see if our car is made according to the current Trend.";
 		mText[287] = "The more elements are in line with the Trend, the more we will earn. 100% of compliant elements means a double profit!";
@@ -438,10 +431,12 @@ public class LocalizationEnglish : Localization {
 		mText[291] = "First of all, we must buy a Billboard.";
 		mText[292] = "Now we can rent advertisement space.";
 		mText[293] = "Here's our first offer. We must seize every opportunity to make profit: we're renting it!";
+		// Slots 294 and 295 differ only in the reward, Diamonds or Money, and are kept as a pair.
 		mText[294] = "By completing Tasks, we receive additional Points and Diamonds.";
 		mText[295] = "By completing Tasks, we receive additional Points and Money.";
 		mText[296] = "You will find detailed statistics on your career here. The information is automatically updated.";
 		mText[297] = "Now you know everything you need to run this business. Good luck!";
+		// Bracketed texts are short action hints that go with a tutorial step.
 		mText[298] = "(Touch anywhere to continue)";
 		mText[299] = "(Click anywhere to continue)";
 		mText[300] = "(Select the Office)";
@@ -462,6 +457,8 @@ public class LocalizationEnglish : Localization {
 		mText[315] = "(Buy the car)";
 		mText[316] = "(Accept the Order)";
 		mText[317] = "(Rent the Advertisement)";
+		// From here to 330 the lines make up one story sequence, so their order carries the
+		// meaning.
 		mText[318] = "That's me.";
 		mText[319] = "I love this job.";
 		mText[320] = "Cars are my passion.";
@@ -477,6 +474,7 @@ public class LocalizationEnglish : Localization {
 		mText[330] = "Time to start my own business!";
 
 		// Achievements
+		// Same wording as slot 117. Both slots are kept because callers can read either one.
 		mText[331] = "Best result";
 		mText[332] = "Deep Pockets";
 		// The targets and amounts in the achievement texts are fixed wording. Changing a goal
@@ -548,6 +546,8 @@ public class LocalizationEnglish : Localization {
 		mText[397] = "Tuned an Engine 100 times";
 		mText[398] = "The Master of Suspension";
 		mText[399] = "Tune Suspension 100 times";
+		// From here on the past-tense lines begin with the service ("Suspension tuned"), unlike
+		// the lines above. Callers only read the slot, so the wording can be changed freely.
 		mText[400] = "Suspension tuned 100 times";
 		mText[401] = "True Connoisseur";
 		mText[402] = "Tune Rims 100 times";
