@@ -120,7 +120,7 @@ public class LocalizationFrench : Localization
 		mText[(int)TranslateState.BuildingOfficeAchievementsInfo] = "Gagne des Réussites et reçois des Diamants en récompense!";
 		mText[(int)TranslateState.BuildingOfficeAdvertisingInfo] = "Information sur la Publicité!";
 		mText[(int)TranslateState.BuildingOfficeTasksInfo] = "Exécute les Tâches et gagne des Diamants supplémentaires!";
-		// Series names are kept as proper names and are not translated. The licence achievement
+		// Series names are kept as proper names and are not translated. The licence task
 		// texts further down repeat several of them, so renaming one here means changing those
 		// too.
 		mText[(int)TranslateState.Car1] = "Caronado";
@@ -161,9 +161,9 @@ public class LocalizationFrench : Localization
 		mText[(int)TranslateState.FacebookInvitation] = "Je t`invite à jouer ce jeu!";
 		mText[(int)TranslateState.FacebookInvitationTitle] = "Invite tes amis au jeu!";		
 		mText[(int)TranslateState.AchievementHighscore] = "Le meilleur résultat";
-		mText[(int)TranslateState.AchievementCash] = "Gagne";
 		// The Achievement* / Achievement*Done pairs below hold a short label and a progress sentence. The second of each
 		// pair carries %v where present, so keep that token in those lines.
+		mText[(int)TranslateState.AchievementCash] = "Gagne";
 		mText[(int)TranslateState.AchievementCashDone] = "On a gagne: %v";
 		mText[(int)TranslateState.AchievementPoints] = "Cumule les Points";
 		mText[(int)TranslateState.AchievementPointsDone] = "On a cumulé les Points: %v";
@@ -213,7 +213,7 @@ public class LocalizationFrench : Localization
 		mText[(int)TranslateState.AchievementTunningRimDone] = "On a modifié les Jantes: %v";
 		mText[(int)TranslateState.AchievementTunningSpoiler] = "Modifie les Ailerons";
 		mText[(int)TranslateState.AchievementTunningSpoilerDone] = "On a modifié les Ailerons: %v";
-		// From here the achievement pairs use TaskBuy* / TaskBuy*Done keys and have no %v. These texts carry
+		// From here the task pairs use TaskBuy* / TaskBuy*Done keys and have no %v. These texts carry
 		// no count.
 		mText[(int)TranslateState.TaskBuyPaint] = "Achète le Vernissage Carrosserie";
 		mText[(int)TranslateState.TaskBuyPaintDone] = "On a acheté le Vernissage Carrosserie";
