@@ -53,7 +53,6 @@ public class LocalizationGerman : Localization {
         Localization.mText[15] = "Optionen";
         Localization.mText[16] = "Diamanten";
         Localization.mText[17] = "Autoren des Spiels";
-        // "\n" splits this into two lines. %v1 is what is required and %v2 is the level.
         Localization.mText[18] = "Herausgeber";
         Localization.mText[19] = "Team";
         Localization.mText[20] = "Musik";
@@ -69,9 +68,6 @@ public class LocalizationGerman : Localization {
         Localization.mText[30] = "Leg auf";
         Localization.mText[31] = "Verbinde";
         Localization.mText[32] = "Schalte die Werbungen aus";
-        // This has the same wording as id 44 but is a separate slot, apparently the tuning
-        // counterpart of the workshop service. Keep the two ids independent so either can be
-        // reworded alone.
         Localization.mText[33] = "Empfohlene Spiele";
         Localization.mText[34] = "Ganzer Bildschirm";
         Localization.mText[35] = "Spieler";
@@ -81,6 +77,7 @@ public class LocalizationGerman : Localization {
         Localization.mText[39] = "Du musst erst ein Billboard kaufen!";
         Localization.mText[40] = "Aktuell gibt es kein Angebot!";
         Localization.mText[41] = "Das Level %v";
+        // "\n" splits this into two lines. %v1 is what is required and %v2 is the level.
         Localization.mText[42] = "Erforderlich: %v1\nStufe %v2";
         Localization.mText[43] = "Die Werkstatt";
         Localization.mText[44] = "Der Motor";
@@ -96,9 +93,10 @@ public class LocalizationGerman : Localization {
         Localization.mText[54] = "Die Details";
         Localization.mText[55] = "Die Grafik";
         Localization.mText[56] = "Das Tuning";
+        // This has the same wording as id 44 but is a separate slot, apparently the tuning
+        // counterpart of the workshop service. Keep the two ids independent so either can be
+        // reworded alone.
         Localization.mText[57] = "Der Motor";
-        // Ids 82 to 90 are car names and stay untranslated. The license entries at 194 to 205
-        // repeat six of these names literally, so renaming a car here does not update those lines.
         Localization.mText[58] = "Die Aufhängung";
         Localization.mText[59] = "Die Felgen";
         Localization.mText[60] = "Die Spoiler";
@@ -110,16 +108,12 @@ public class LocalizationGerman : Localization {
         Localization.mText[66] = "Die Lizenzen";
         Localization.mText[67] = "Die Trends";
         Localization.mText[68] = "Kauf";
-        // Ids 93 to 107 are confirmation prompts shown before an action. 107 quotes the inserted
-        // name with escaped double quotes.
         Localization.mText[69] = "Die Leistung";
         Localization.mText[70] = "Die Leistungen";
         Localization.mText[71] = "Die Werbung";
         Localization.mText[72] = "Die Aufgabe";
         Localization.mText[73] = "Die Aufgaben";
         Localization.mText[74] = "Wähl ein Auto aus und führe alle notwendigen Services aus!";
-        // These come in connect/disconnect pairs per service: Facebook (99/100), Google Play
-        // (101/102) and Game Center (103/104).
         Localization.mText[75] = "Kauf ein Auto, repariere es und modernisiere es. Verkaufe es und erziele den maximalen Gewinn!";
         Localization.mText[76] = "Erwirb die Lizenz, um mehrere Autotypen reparieren zu können!";
         Localization.mText[77] = "Folge den Trends und modernisiere die Autos so, um sie so teuer wie möglich zu verkaufen!";
@@ -127,6 +121,8 @@ public class LocalizationGerman : Localization {
         Localization.mText[79] = "Erziel die Leistungen und bekomm die Diamanten als Lohn!";
         Localization.mText[80] = "Information über die Werbungen!";
         Localization.mText[81] = "Erfüll die Aufgaben und bekomm zusätzliche Diamanten!";
+        // Ids 82 to 90 are car names and stay untranslated. The license entries at 194 to 205
+        // repeat six of these names literally, so renaming a car here does not update those lines.
         Localization.mText[82] = "Caronado";
         Localization.mText[83] = "Giant";
         Localization.mText[84] = "Aisan";
@@ -138,14 +134,16 @@ public class LocalizationGerman : Localization {
         Localization.mText[90] = "Revton";
         Localization.mText[91] = "Zu erledigende Tätigkeiten: %v";
         Localization.mText[92] = "Das Auto muss geputzt werden!";
+        // Ids 93 to 107 are confirmation prompts shown before an action. 107 quotes the inserted
+        // name with escaped double quotes.
         Localization.mText[93] = "Möchtest du den Auftrag auf jeden Fall ausführen?";
-        // Ids 118 to 167 come in pairs: an even id holds the goal wording and the following odd id
-        // holds the progress line, which carries a %v count. Keep pairs adjacent when inserting.
         Localization.mText[94] = "Möchtest du dieses Auto auf jeden Fall kaufen?";
         Localization.mText[95] = "Möchtest du dieses Auto auf jeden Fall verkaufen?";
         Localization.mText[96] = "Wählst du diese Werbung auf jeden Fall aus?";
         Localization.mText[97] = "Bist du sicher, dass du den Parkplatz entfernen möchtest?";
         Localization.mText[98] = "Bist du sicher, dass du das Spiel beenden möchtest?";
+        // These come in connect/disconnect pairs per service: Facebook (99/100), Google Play
+        // (101/102) and Game Center (103/104).
         Localization.mText[99] = "Möchtest du dich mit Facebook verbinden, um die Leistungen zugänglich zu machen oder Bekannte ins Spiel einzuladen?";
         Localization.mText[100] = "Möchtest du die Verbindung mit Facebook trennen?";
         Localization.mText[101] = "Möchtest du dich mit Google Play verbinden, um deine Leistungen im Verhältnis zu anderen zu vergleichen?";
@@ -165,6 +163,8 @@ public class LocalizationGerman : Localization {
         Localization.mText[115] = "Ich lade dich zu diesem Spiel ein!";
         Localization.mText[116] = "Lade deine Bekannten zum Spiel ein!";
         Localization.mText[117] = "Die beste Leistung";
+        // Ids 118 to 167 come in pairs: an even id holds the goal wording and the following odd id
+        // holds the progress line, which carries a %v count. Keep pairs adjacent when inserting.
         Localization.mText[118] = "Verdien";
         Localization.mText[119] = "Verdient: %v";
         Localization.mText[120] = "Sammle die Punkte";
@@ -191,8 +191,6 @@ public class LocalizationGerman : Localization {
         Localization.mText[141] = "Reparierte Räder: %v";
         Localization.mText[142] = "Reparier die Fahrgestelle";
         Localization.mText[143] = "Reparierte Fahrgestelle: %v";
-        // From 168 to 239 the pattern shifts. For each task there is an instruction followed by a
-        // completion line. Only some completion lines take %v.
         Localization.mText[144] = "Reparier die Motoren";
         Localization.mText[145] = "Reparierte Motoren: %v";
         Localization.mText[146] = "Reparier die Elektrik";
@@ -217,7 +215,8 @@ public class LocalizationGerman : Localization {
         Localization.mText[165] = "Getunte Felgen: %v";
         Localization.mText[166] = "Tune die Spoiler";
         Localization.mText[167] = "Getunte Spoiler: %v";
-        // The task pair for buying an area has no %v in either line.
+        // From 168 to 239 the pattern shifts. For each task there is an instruction followed by a
+        // completion line. Only some completion lines take %v.
         Localization.mText[168] = "Kauf die Lackererei";
         Localization.mText[169] = "Die Lackererei gekauft";
         Localization.mText[170] = "Kauf das Tuning";
@@ -236,14 +235,13 @@ public class LocalizationGerman : Localization {
         Localization.mText[183] = "Service in der Lackiererei wurde gekauft: Details";
         Localization.mText[184] = "Kauf den Service in der Lackiererei: Grafik";
         Localization.mText[185] = "Service in der Lackiererei wurde gekauft: Grafik";
-        // The spaces around "%" in "100 % Trend" are part of the displayed text, unlike ids 138
-        // and 139, which write "100%".
         Localization.mText[186] = "Kauf den Service im Tuning: Aufhängung";
         Localization.mText[187] = "Service im Tuning wurde gekauft: Aufhängung";
         Localization.mText[188] = "Kauf den Service im Tuning: Felgen";
         Localization.mText[189] = "Service im Tuning wurde gekauft: Felgen";
         Localization.mText[190] = "Kauf den Service im Tuning: Spoiler";
         Localization.mText[191] = "Service im Tuning wurde gekauft: Spoiler";
+        // The task pair for buying an area has no %v in either line.
         Localization.mText[192] = "Kauf ein Gebiet";
         Localization.mText[193] = "Gebiet wurde gekauft";
         Localization.mText[194] = "Kauf die Lizenz: Aisan";
@@ -262,14 +260,14 @@ public class LocalizationGerman : Localization {
         Localization.mText[207] = "Das Auto wurde repariert: %v";
         Localization.mText[208] = "Verkauf das Auto";
         Localization.mText[209] = "Das Auto wurde verkauft: %v";
+        // The spaces around "%" in "100 % Trend" are part of the displayed text, unlike ids 138
+        // and 139, which write "100%".
         Localization.mText[210] = "Verkauf das Auto mit 100 % Trend";
         Localization.mText[211] = "Das Auto mit 100 % Trend wurde verkauft: %v";
         Localization.mText[212] = "Reparier die Räder";
         Localization.mText[213] = "Reparierte Räder: %v";
         Localization.mText[214] = "Reparier das Fahrgestell";
         Localization.mText[215] = "Das Fahrgestell wurde repariert: %v";
-        // Ids 240 to 247 pair a short game title with a completion line for watching that game's
-        // advertisement.
         Localization.mText[216] = "Reparier den Motor";
         Localization.mText[217] = "Reparierter Motor: %v";
         Localization.mText[218] = "Reparier die Elektrik";
@@ -278,8 +276,6 @@ public class LocalizationGerman : Localization {
         Localization.mText[221] = "Geputztes Auto: %v";
         Localization.mText[222] = "Reinige die Polsterung";
         Localization.mText[223] = "Gereinigte Polsterung: %v";
-        // Ids 248 to 297 are the tutorial steps, in order. They refer to each other's actions,
-        // such as buying the workshop before taking the first order.
         Localization.mText[224] = "Wachs die Karosserie ein";
         Localization.mText[225] = "Gewachste Karosserie: %v";
         Localization.mText[226] = "Ӓnder die Farbe";
@@ -289,9 +285,6 @@ public class LocalizationGerman : Localization {
         Localization.mText[230] = "Trage Grafik auf";
         Localization.mText[231] = "Aufgetragene Grafik: %v";
         Localization.mText[232] = "Tune den Motor";
-        // 257 and 258 are the same instruction worded for touch ("Drück") and for mouse ("Klick").
-        // The same split appears in 298/299, 301/302 and 305/306. Change both members of a pair
-        // together.
         Localization.mText[233] = "Getunter Motor: %v";
         Localization.mText[234] = "Tune die Aufhängung";
         Localization.mText[235] = "Getunte Aufhängung: %v";
@@ -299,16 +292,18 @@ public class LocalizationGerman : Localization {
         Localization.mText[237] = "Getunte Felgen: %v";
         Localization.mText[238] = "Tune die Spoiler";
         Localization.mText[239] = "Getunte Spoiler: %v";
+        // Ids 240 to 247 pair a short game title with a completion line for watching that game's
+        // advertisement.
         Localization.mText[240] = "Diner Mania";
         Localization.mText[241] = "Diner Mania Werbung wurde beendet";
         Localization.mText[242] = "CMS";
-        // The tutorial's first order is a wheel repair. This matches 262, which says only wheel
-        // repair is available at the start.
         Localization.mText[243] = "Car Mechanic Simulator 2014 Werbung wurde beendet";
         Localization.mText[244] = "Farm Fix";
         Localization.mText[245] = "Farm Fix Simulator 2014 Werbung wurde beendet";
         Localization.mText[246] = "Truck Fix";
         Localization.mText[247] = "Truck Fix Simulator 2014 Werbung wurde beendet";
+        // Ids 248 to 297 are the tutorial steps, in order. They refer to each other's actions,
+        // such as buying the workshop before taking the first order.
         Localization.mText[248] = "Herzlich Willkommen im Speil Car Mechanic Manager.";
         Localization.mText[249] = "Das ist dein Büro. Hier verwaltest du die verschiedenen Elemente des Spiels.";
         Localization.mText[250] = "Zum Anfang müssen wir uns um die Möglichkeiten der Reparatur von Autos kümmern.";
@@ -318,31 +313,30 @@ public class LocalizationGerman : Localization {
         Localization.mText[254] = "Das Gebäude kann auf einen beliebigen, freien Platz verschoben werden.";
         Localization.mText[255] = "Später wird man das Gebiet der Firma vergrößern können, um mehr Gebäude zuplazieren.";
         Localization.mText[256] = "Verschieb die Gebäude in beliebiger Richtung.";
+        // 257 and 258 are the same instruction worded for touch ("Drück") and for mouse ("Klick").
+        // The same split appears in 298/299, 301/302 and 305/306. Change both members of a pair
+        // together.
         Localization.mText[257] = "Prima! Drück ganz egal wohin außerhalb des Gebäudes, um diese Lage zu bestätigen.";
         Localization.mText[258] = "Prima! Klick ganz egal wohin außerhalb des Gebäudes, um diese Lage zu bestätigen.";
         Localization.mText[259] = "Lass uns prüfen, was wir in unserer Werkstatt machen können.";
         Localization.mText[260] = "Wir fangen mit der ersten Stufe an. Je höher die Stufe ist, desto schneller ist die Arbeit und desto mehre Servicearten können wir haben.";
         Localization.mText[261] = "Hier kann man die Stufe des Gebäudes vergrößern.";
         Localization.mText[262] = "Momentan kann man nur die Räder reparieren.  Andere Services muss man sich verdienen.";
-        // The rule stated to the player is that meeting 100% of the trend elements doubles the
-        // profit. Keep this text consistent with the pricing if either one changes.
         Localization.mText[263] = "Wir werden jetzt einen Parkplatz kaufen!";
         Localization.mText[264] = "Der Parkplatz ist bei der großen Menge von reparierten Autos nützlich.";
-        // Giant is the second car name (id 83). The first license bought in the tutorial is for
-        // that model.
         Localization.mText[265] = "Wir haben schon die Werkstatt und den Parkplatz - jetzt der erste Auftrag!";
         Localization.mText[266] = "Das ist eine Liste der Reparaturen von Autos. Ein Kunde wartet schon!";
+        // The tutorial's first order is a wheel repair. This matches 262, which says only wheel
+        // repair is available at the start.
         Localization.mText[267] = "Bei diesem Auto muss man die Räder reparieren. Jeder ausgeführter Service gibt Punkte für die nächste Stufe und Geld.";
         Localization.mText[268] = "Gleich wird das Auto vom Kunden geliefert...";
         Localization.mText[269] = "Es ist schon da! Plaziere das Auto in die Werkstatt.";
-        // 294 and 295 are alternative rewards for the same tutorial step: diamonds or money.
         Localization.mText[270] = "Über dem Auto sieht man die aktuell verfügbaren Services. Führ den Räder-Service aus.";
         Localization.mText[271] = "Der Service dauert ziemlich lang. Wir können diese Zeit bedeutend mit der Vergrößerung der Stufe verkürzen.";
         Localization.mText[272] = "Glückwunsch! Der erste Service wurde beendet.";
         Localization.mText[273] = "Wir geben das Auto jetzt dem zufriedenen Kunden zurück. Wir bekommen erste verdiente Punkte und Geld.";
         Localization.mText[274] = "Man muss die Firma entfalten. Kaufen wir das nächste Gebäude!";
         Localization.mText[275] = "Autos verschmutzen ständig. Eine Waschanlage ist eine gute Idee für die zusätzlichen Gewinne.";
-        // Ids 300 to 317 are short parenthesised hints shown under tutorial steps.
         Localization.mText[276] = "Wir können selbst die Autos kaufen und dann verkaufen.";
         Localization.mText[277] = "Die verkauften Autos können wir so modernisieren, um so viel Geld wie möglich zu verdienen.";
         Localization.mText[278] = "Es gibt das erste Verkaufsangebot, lass es uns kaufen!";
@@ -354,18 +348,23 @@ public class LocalizationGerman : Localization {
         Localization.mText[284] = "Ein Auto, das gemäß der folgenden Trends modernisiert wurde, kann man für einen hohen Preis verkaufen. Trends kann man jederzeit prüfen.";
         Localization.mText[285] = "In Trends-Sektion sehen wir nur die Autos, für die wir die Lizenz haben. Momentan sehen wir nur die Informationen über ein Modell.";
         Localization.mText[286] = "Lass uns prüfen, ob unser Auto dem anhaltenden Trend entsprechend ist.";
+        // The rule stated to the player is that meeting 100% of the trend elements doubles the
+        // profit. Keep this text consistent with the pricing if either one changes.
         Localization.mText[287] = "Wenn wir mehr Elemente, die den Trends entsprechend sind, haben, dann verdienen wir mehr. 100% der entsprechenden Elemente bedeutet Doppelgewinn.";
         Localization.mText[288] = "Kaufen wir die nächste Lizenz.";
+        // Giant is the second car name (id 83). The first license bought in the tutorial is for
+        // that model.
         Localization.mText[289] = "Wir wählen die Lizenz für die Reparatur vom Auto Giant aus.";
         Localization.mText[290] = "Wir können eine Fläche für die Werbungen vermieten. Das ist immer ein zusätlicher Gewinn.";
         Localization.mText[291] = "Zuerst müssen wir ein Billboard kaufen.";
         Localization.mText[292] = "Jetzt können wir die Werbefläche vermieten.";
         Localization.mText[293] = "Wir haben schon das erste Angebot bekommen. Wir sollten jede Gelegenheit des Gewinns ausnutzen – vermieten wir!";
-        // Ids 318 to 330 are lines of the opening story, read in sequence.
+        // 294 and 295 are alternative rewards for the same tutorial step: diamonds or money.
         Localization.mText[294] = "Bei der Erfüllung der Aufgaben bekommen wir zusätzliche Punkte und Diamante.";
         Localization.mText[295] = "Bei der Erfüllung der Aufgaben bekommen wir zusätzliche Punkte und Geld.";
         Localization.mText[296] = "Hier findest du die genauen Statistiken der ganzen Karriere. Die Daten werden fortlaufend aktualisiert.";
         Localization.mText[297] = "Du weißt schon alles, was erforderlich ist, um diese Firma zu führen. Viel Erfolg!";
+        // Ids 298 to 317 are short parenthesised hints shown under tutorial steps.
         Localization.mText[298] = "(Drück irgendwo, um fortzufahren)";
         Localization.mText[299] = "(Klick irgendwo, um fortzufahren)";
         Localization.mText[300] = "(Markiere das Büro)";
@@ -375,15 +374,8 @@ public class LocalizationGerman : Localization {
         Localization.mText[304] = "(Verschieb das Gebäude)";
         Localization.mText[305] = "(Drück irgendwo, außerhalb der Werkstatt)";
         Localization.mText[306] = "(Klick irgendwo, außerhalb der Werkstatt)";
-        // The achievement list starts here. Its heading repeats the wording of id 117.
         Localization.mText[307] = "(Warte auf den Autotransporter)";
-        // From 332 on, each achievement uses three consecutive ids: title, goal and completion.
-        // The numbers in the text, such as 1 000 000 $, 5000 points or 6 buildings, are part of
-        // the wording. If a threshold elsewhere changes, both the goal and the completion line
-        // must be edited together.
         Localization.mText[308] = "(Markier das Auto)";
-        // The thousands in "1 000 000 $" are separated by spaces, and the currency sign comes
-        // after the amount. Id 29 instead puts "$" before its value.
         Localization.mText[309] = "(Greif und zieh das Auto)";
         Localization.mText[310] = "(Fang mit dem Service an)";
         Localization.mText[311] = "(Warte auf das Ende des Services)";
@@ -393,6 +385,7 @@ public class LocalizationGerman : Localization {
         Localization.mText[315] = "(Kauf das Auto)";
         Localization.mText[316] = "(Nimm den Auftrag an)";
         Localization.mText[317] = "(Vermiete die Werbung)";
+        // Ids 318 to 330 are lines of the opening story, read in sequence.
         Localization.mText[318] = "Das bin ich.";
         Localization.mText[319] = "Ich liebe diese Arbeit.";
         Localization.mText[320] = "Die Autos sind meine Leidenschaft.";
@@ -406,23 +399,27 @@ public class LocalizationGerman : Localization {
         Localization.mText[328] = "Ja!";
         Localization.mText[329] = "Es geht eben darum!";
         Localization.mText[330] = "Es ist die Zeit gekommen, eine eigene Firma zu gründen!";
+        // The achievement list starts here. Its heading repeats the wording of id 117.
         Localization.mText[331] = "Die beste Leistung";
+        // From 332 on, each achievement uses three consecutive ids: title, goal and completion.
+        // The numbers in the text, such as 1 000 000 $, 5000 points or 6 buildings, are part of
+        // the wording. If a threshold elsewhere changes, both the goal and the completion line
+        // must be edited together.
         Localization.mText[332] = "Dicker Fisch";
+        // The thousands in "1 000 000 $" are separated by spaces, and the currency sign comes
+        // after the amount. Id 5 instead puts "$" before its value.
         Localization.mText[333] = "Verdiene 1 000 000 $";
         Localization.mText[334] = "1 000 000 $ wurden verdient";
         Localization.mText[335] = "Eifriger Sammler";
         Localization.mText[336] = "Sammle 5000 Punkte";
         Localization.mText[337] = "5000 Punkte wurden gesammelt";
         Localization.mText[338] = "Einen unerschrockener Baumeister";
-        // Here the number 50 is the count of cars and 100% is the trend level. They are two
-        // different figures in the same line.
         Localization.mText[339] = "Kauf 6 Gebäude";
         Localization.mText[340] = "6 Gebäude wurden gekauft";
         Localization.mText[341] = "Allerweltskerl";
         Localization.mText[342] = "Mach 30 Verbesserungen";
         Localization.mText[343] = "30 Verbesserungen wurden gemacht";
         Localization.mText[344] = "Auf ein Ziel konzentriert";
-        // The goal at 369 and its completion text at 370 must state the same count (200).
         Localization.mText[345] = "Kauf 16 Services auf";
         Localization.mText[346] = "16 Services wurden aufgekauft";
         Localization.mText[347] = "Sammler";
@@ -441,14 +438,15 @@ public class LocalizationGerman : Localization {
         Localization.mText[360] = "Verkauf 100 Autos";
         Localization.mText[361] = "100 Autos wurden verkauft";
         Localization.mText[362] = "Immer in sein";
-        // Ids 387 and 388 are the goal and completion lines for the painting achievement whose
-        // title is at 386.
+        // Here the number 50 is the count of cars and 100% is the trend level. They are two
+        // different figures in the same line.
         Localization.mText[363] = "Verkauf 50 Autos in 100% Trends";
         Localization.mText[364] = "50 Autos wurden in 100 % Trends verkauft";
         Localization.mText[365] = "Wahnsinniger Vulkanisateur";
         Localization.mText[366] = "Reparier 200 mal die Räder";
         Localization.mText[367] = "Die Räder wurden 200 mal repariert";
         Localization.mText[368] = "Platin-Auspufftopf";
+        // The goal at 369 and its completion text at 370 must state the same count (200).
         Localization.mText[369] = "Reparier 200 mal die Fahrgestelle";
         Localization.mText[370] = "Die Fahrgestelle wurden 200 mal  repariert.";
         Localization.mText[371] = "Goldener Kolben";
@@ -462,13 +460,13 @@ public class LocalizationGerman : Localization {
         Localization.mText[379] = "150 Autos wurden gewaschen";
         Localization.mText[380] = "Putzteufel";
         Localization.mText[381] = "Reinige 150 Autos";
-        // This is the last id set here. Any achievement added after it continues the three-id
-        // pattern from 407.
         Localization.mText[382] = "150 Autos wurden gereinigt";
         Localization.mText[383] = "Polier-Meister";
         Localization.mText[384] = "Wachs 150 Autos ein";
         Localization.mText[385] = "150 Autos wurde gewachst";
         Localization.mText[386] = "Maler-Artist";
+        // Ids 387 and 388 are the goal and completion lines for the painting achievement whose
+        // title is at 386.
         Localization.mText[387] = "Ӓnder 100 mal die Farbe";
         Localization.mText[388] = "Die Farbe wurde 100 mal geändert";
         Localization.mText[389] = "Liebhaber der Details";
@@ -488,6 +486,8 @@ public class LocalizationGerman : Localization {
         Localization.mText[403] = "Die Felgen wurde 100 mal getunt";
         Localization.mText[404] = "Rennfreak";
         Localization.mText[405] = "Tune 100 mal die Spoiler";
+        // This is the last id set here. Any achievement added after it continues the three-id
+        // pattern from 407.
         Localization.mText[406] = "Die Spoiler wurden 100 mal getunt";
     }
 }
