@@ -52,12 +52,7 @@ public class LocalizationPolish : Localization
         mText[14] = "Ulepsz";
         mText[15] = "Opcje";
         mText[16] = "Diamenty";
-        // Contains a \n line break, so this label takes two lines. The first value goes in %v1 and
-        // the level goes in %v2.
         mText[17] = "Autorzy";
-        // Indices 43 to 63 are building, service and area names. Some words repeat: "Silnik"
-        // appears at 44 and at 57. Each index belongs to its own building or service group, so a
-        // duplicate wording is not a duplicate entry.
         mText[18] = "Wydawca";
         mText[19] = "Zespół";
         mText[20] = "Muzyka";
@@ -82,7 +77,12 @@ public class LocalizationPolish : Localization
         mText[39] = "Musisz najpierw kupić Billboard!";
         mText[40] = "Aktualnie nie ma żadnej oferty!";
         mText[41] = "Poziom %v";
+        // Contains a \n line break, so this label takes two lines. The first value goes in %v1 and
+        // the level goes in %v2.
         mText[42] = "Wymagane: %v1\nPoziom %v2";
+        // Indices 43 to 63 are building, service and area names. Some words repeat: "Silnik"
+        // appears at 44 and at 57. Each index belongs to its own building or service group, so a
+        // duplicate wording is not a duplicate entry.
         mText[43] = "Warsztat";
         mText[44] = "Silnik";
         mText[45] = "Podwozie";
@@ -97,8 +97,6 @@ public class LocalizationPolish : Localization
         mText[54] = "Detale";
         mText[55] = "Grafika";
         mText[56] = "Tuning";
-        // Indices 82 to 90 are car type names, kept as-is without translation. The licence texts
-        // at 194 to 205 repeat some of them, so a rename needs to be made in both places.
         mText[57] = "Silnik";
         mText[58] = "Zawieszenie";
         mText[59] = "Felgi";
@@ -124,7 +122,8 @@ public class LocalizationPolish : Localization
         mText[79] = "Zdobywaj Osiągnięcia i odbierz Diamenty w nagrodę!";
         mText[80] = "Informacja o Reklamach!";
         mText[81] = "Wykonuj Zadania i zdobywaj dodatkowe Diamenty!";
-        // The \" escapes put quotation marks around the profile name that fills %v.
+        // Indices 82 to 90 are car type names, kept as-is without translation. The licence texts
+        // at 194 to 205 repeat some of them, so a rename needs to be made in both places.
         mText[82] = "Caronado";
         mText[83] = "Giant";
         mText[84] = "Aisan";
@@ -135,9 +134,6 @@ public class LocalizationPolish : Localization
         mText[89] = "Sceo";
         mText[90] = "Revton";
         mText[91] = "Czynności do wykonania: %v";
-        // From here to 239 the entries mostly come in pairs: an even index holds the task goal and
-        // the next odd index holds its progress line with %v. Each progress line must stay
-        // directly after its goal.
         mText[92] = "Samochód musi zostać umyty!";
         mText[93] = "Na pewno chcesz wykonać to Zlecenie?";
         mText[94] = "Na pewno chcesz kupić ten samochód?";
@@ -153,6 +149,7 @@ public class LocalizationPolish : Localization
         mText[104] = "Czy chcesz rozłączyć się z Game Center?";
         mText[105] = "Czy chcesz całkowicie wyłączyć reklamy w grze?";
         mText[106] = "Czy chcesz przywrócić zakupione wcześniej rzeczy?";
+        // The \" escapes put quotation marks around the profile name that fills %v.
         mText[107] = "Czy na pewno chcesz usunąć profil \"%v\"?";
         mText[108] = "Nie masz wolnego Billboardu!";
         mText[109] = "Nie masz wolnego miejsca na Billboard. Powiększ teren aby zakupić więcej Billboardów.";
@@ -164,6 +161,9 @@ public class LocalizationPolish : Localization
         mText[115] = "Zapraszam Cię do zagrania w tą grę!";
         mText[116] = "Zaproś swoich znajomych do gry!";
         mText[117] = "Najlepszy wynik";
+        // From here to 239 the entries mostly come in pairs: an even index holds the task goal and
+        // the next odd index holds its progress line with %v. Each progress line must stay
+        // directly after its goal.
         mText[118] = "Zarób";
         mText[119] = "Zarobiono: %v";
         mText[120] = "Zgromadź Punkty";
@@ -190,8 +190,6 @@ public class LocalizationPolish : Localization
         mText[140] = "Napraw Koła";
         mText[141] = "Naprawiono Koła: %v";
         mText[142] = "Napraw Podwozia";
-        // These pairs (168 to 205) have no %v in their progress line. They describe one-off
-        // purchases, not counted progress.
         mText[143] = "Naprawiono Podwozia: %v";
         mText[144] = "Napraw Silniki";
         mText[145] = "Naprawiono Silniki: %v";
@@ -217,6 +215,8 @@ public class LocalizationPolish : Localization
         mText[165] = "Stuningowano Felgi: %v";
         mText[166] = "Stuninguj Spoilery";
         mText[167] = "Stuningowano Spoilery: %v";
+        // These pairs (168 to 205) have no %v in their progress line. They describe one-off
+        // purchases, not counted progress.
         mText[168] = "Kup Lakiernię";
         mText[169] = "Kupiono Lakiernię";
         mText[170] = "Kup Tuning";
@@ -230,8 +230,6 @@ public class LocalizationPolish : Localization
         mText[178] = "Kup Serwis w Myjni: Czyszczenie";
         mText[179] = "Zakupiono Serwis w Myjni: Czyszczenie";
         mText[180] = "Kup Serwis w Myjni: Woskowanie";
-        // The pairs from here to 239 repeat the per-service tasks at 140 to 167, but in singular
-        // wording, and they sit at separate indices.
         mText[181] = "Zakupiono Serwis w Myjni: Woskowanie";
         mText[182] = "Kup serwis w Lakierni: Detale";
         mText[183] = "Zakupiono Serwis w Lakierni: Detale";
@@ -263,11 +261,11 @@ public class LocalizationPolish : Localization
         mText[209] = "Sprzedano samochód: %v";
         mText[210] = "Sprzedaj samochód z Trendem 100%";
         mText[211] = "Sprzedano samochód z Trendem 100%: %v";
+        // The pairs from here to 239 repeat the per-service achievements at 140 to 167, but in singular
+        // wording, and they sit at separate indices.
         mText[212] = "Napraw Koła";
         mText[213] = "Naprawiono Koła: %v";
         mText[214] = "Napraw Podwozie";
-        // Each entry at 240 to 247 pairs an ad name (even index) with its completion message (odd
-        // index).
         mText[215] = "Naprawiono Podwozie: %v";
         mText[216] = "Napraw Silnik";
         mText[217] = "Naprawiono Silnik: %v";
@@ -276,8 +274,6 @@ public class LocalizationPolish : Localization
         mText[220] = "Umyj samochód";
         mText[221] = "Umyto samochód: %v";
         mText[222] = "Wyczyść tapicerkę.";
-        // Indices 248 to 297 are the tutorial steps. They are meant to be read in sequence, so the
-        // order of indices is the order the player sees them.
         mText[223] = "Wyczyszczono tapicerkę: %v";
         mText[224] = "Nawoskuj karoserie";
         mText[225] = "Nawoskowano karoserię: %v";
@@ -287,9 +283,6 @@ public class LocalizationPolish : Localization
         mText[229] = "Nałożono Detal: %v";
         mText[230] = "Nałóż Grafikę";
         mText[231] = "Nałożono Grafikę: %v";
-        // 257 and 258 say the same thing, one for touch ("Dotknij") and one for mouse ("Kliknij").
-        // The same touch/click split applies to 298/299, 301/302 and 305/306. A change to one
-        // wording should be made to its partner too.
         mText[232] = "Tuninguj Silnik";
         mText[233] = "Stuningowano Silnik: %v";
         mText[234] = "Tuninguj Zawieszenie";
@@ -298,6 +291,8 @@ public class LocalizationPolish : Localization
         mText[237] = "Stuningowano Felgi: %v";
         mText[238] = "Tuninguj Spoilery";
         mText[239] = "Stuningowano Spoilery: %v";
+        // Each entry at 240 to 247 pairs an ad name (even index) with its completion message (odd
+        // index).
         mText[240] = "Diner Mania";
         mText[241] = "Zakończono Reklamę Diner Mania";
         mText[242] = "CMS";
@@ -306,6 +301,8 @@ public class LocalizationPolish : Localization
         mText[245] = "Zakończono Reklamę Farm Fix Simulator 2014";
         mText[246] = "Truck Fix";
         mText[247] = "Zakończono Reklamę Truck Fix Simulator 2014";
+        // Indices 248 to 297 are the tutorial steps. They are meant to be read in sequence, so the
+        // order of indices is the order the player sees them.
         mText[248] = "Witamy w grze Car Mechanic Manager.";
         mText[249] = "To Twoje Biuro. Tutaj zarządzasz różnymi elementami gry.";
         mText[250] = "Na początek musimy zadbać o możliwość naprawy samochodów.";
@@ -315,6 +312,9 @@ public class LocalizationPolish : Localization
         mText[254] = "Budynek można przesunąć w dowolne, puste miejsce.";
         mText[255] = "Później będzie można powiększyć teren firmy, aby pomieścić więcej budynków.";
         mText[256] = "Przesuń budynek w dowolnym kierunku.";
+        // 257 and 258 say the same thing, one for touch ("Dotknij") and one for mouse ("Kliknij").
+        // The same touch/click split applies to 298/299, 301/302 and 305/306. A change to one
+        // wording should be made to its partner too.
         mText[257] = "Super! Dotknij gdziekolwiek poza budynkiem, aby zatwierdzić to położenie.";
         mText[258] = "Super! Kliknij gdziekolwiek poza budynkiem, aby zatwierdzić to położenie.";
         mText[259] = "Sprawdźmy, co możemy robić w naszym Warsztacie.";
@@ -327,16 +327,12 @@ public class LocalizationPolish : Localization
         mText[266] = "To lista Zleceń na naprawy samochodów. Jeden klient już czeka!";
         mText[267] = "W tym samochodzie trzeba naprawić Koła. Każdy wykonany Serwis to Punkty do Poziomu oraz Pieniądze.";
         mText[268] = "Za chwilę samochód klienta zostanie dostarczony...";
-        // 294 and 295 differ only in the reward named, Diamonds or Money, so they are alternatives
-        // for the same tutorial step.
         mText[269] = "Już jest! Przenieś samochód na Warsztat.";
         mText[270] = "Nad samochodem widać aktualnie dostępne Serwisy. Wykonaj Serwis Kół.";
         mText[271] = "Na razie Serwis trwa dość długo. Zwiększając poziom budynku znacznie skrócimy ten czas!";
         mText[272] = "Gratulacje! Pierwszy Serwis został ukończony.";
         mText[273] = "Oddamy teraz samochód zadowolonemu klientowi. Otrzymamy pierwsze zarobione Punkty i Pieniądze.";
         mText[274] = "Trzeba rozwijać firmę. Zakupmy kolejny budynek!";
-        // Entries 300 to 317 are the short bracketed hints shown with tutorial steps. The brackets
-        // are part of the text.
         mText[275] = "Samochody ciągle się brudzą. Myjnia to świetny pomysł na dodatkowe zyski.";
         mText[276] = "Możemy sami kupować samochody i potem je sprzedawać.";
         mText[277] = "Zakupiony samochód możemy tak przerobić, żeby zarobić jak najwięcej.";
@@ -355,13 +351,15 @@ public class LocalizationPolish : Localization
         mText[290] = "Możemy wynajmować powierzchnie pod Reklamy. To zawsze jest dodatkowy zysk.";
         mText[291] = "Najpierw musimy kupić Billboard.";
         mText[292] = "Teraz możemy wynająć powierzchnię reklamową.";
-        // Indices 318 to 330 are the intro story lines, shown one after another. The feminine verb
-        // forms (e.g. "Powinnam") match the speaker.
         mText[293] = "Jest pierwsza oferta. Trzeba korzystać z każdej możliwości zarobku - wynajmujemy!";
+        // 294 and 295 differ only in the reward named, Diamonds or Money, so they are alternatives
+        // for the same tutorial step.
         mText[294] = "Wykonując Zadania, dostaniemy dodatkowe Punkty oraz Diamenty.";
         mText[295] = "Wykonując Zadania, dostaniemy dodatkowe Punkty oraz Pieniądze.";
         mText[296] = "Tu znajdziesz dokładne statystyki całej kariery. Dane aktualizowane są na bieżąco.";
         mText[297] = "Wiesz już wszystko co jest potrzebne, aby poprowadzić ten biznes. Powodzenia!";
+        // Entries 298 to 317 are the short bracketed hints shown with tutorial steps. The brackets
+        // are part of the text.
         mText[298] = "(Dotknij gdziekolwiek aby kontynuować)";
         mText[299] = "(Kliknij gdziekolwiek aby kontynuować)";
         mText[300] = "(Zaznacz Biuro)";
@@ -371,9 +369,6 @@ public class LocalizationPolish : Localization
         mText[304] = "(Przesuń budynek)";
         mText[305] = "(Dotknij gdziekolwiek poza Warsztatem)";
         mText[306] = "(Kliknij gdziekolwiek poza Warsztatem)";
-        // From here each achievement uses three consecutive indices: its title, its goal, and its
-        // completed form. The numbers written in the goal and completed lines are plain text, not
-        // markers, so they must match the target the game actually checks.
         mText[307] = "(Zaczekaj na lawetę)";
         mText[308] = "(Zaznacz samochód)";
         mText[309] = "(Chwyć i przeciągnij samochód)";
@@ -385,6 +380,8 @@ public class LocalizationPolish : Localization
         mText[315] = "(Kup samochód)";
         mText[316] = "(Przyjmij Zlecenie)";
         mText[317] = "(Wynajmij Reklamę)";
+        // Indices 318 to 330 are the intro story lines, shown one after another. The feminine verb
+        // forms (e.g. "Powinnam") match the speaker.
         mText[318] = "To ja.";
         mText[319] = "Kocham tę pracę.";
         mText[320] = "Samochody to moja pasja.";
@@ -399,6 +396,9 @@ public class LocalizationPolish : Localization
         mText[329] = "O to właśnie chodzi!";
         mText[330] = "Czas zacząć własny biznes!";
         mText[331] = "Najlepszy wynik";
+        // From here each achievement uses three consecutive indices: its title, its goal, and its
+        // completed form. The numbers written in the goal and completed lines are plain text, not
+        // markers, so they must match the target the game actually checks.
         mText[332] = "Gruba Ryba";
         mText[333] = "Zarób 1\u00A0000\u00A0000 $";
         mText[334] = "Zarobiono 1\u00A0000\u00A0000 $";
