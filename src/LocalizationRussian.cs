@@ -70,9 +70,6 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 17 ] = "Авторы";
 		Localization.mText[ 18 ] = "Издатель";
 		Localization.mText[ 19 ] = "Коллектив";
-		// This is the same word as slot 44, but it is a separate slot for the tuning service
-		// rather than the workshop service. The two can be translated differently without
-		// affecting each other.
 		Localization.mText[ 20 ] = "Музыка";
 		Localization.mText[ 21 ] = "Звуки";
 		Localization.mText[ 22 ] = "Специальные благодарности";
@@ -84,8 +81,6 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 27 ] = "Некоторое время в игре будет высвечиваться реклама. За каждую рекламу ты получишь в награду один Алмаз.";
 		Localization.mText[ 28 ] = "Ты хочешь посмотреть рекламу и получить дополнительный Алмаз?";
 		Localization.mText[ 29 ] = "Верни покупки";
-		// This repeats the word in slot 7 in its own slot. Each slot is read independently, so
-		// changing one does not change the other.
 		Localization.mText[ 30 ] = "Разъедини";
 		Localization.mText[ 31 ] = "Соедини";
 		Localization.mText[ 32 ] = "Выключи рекламу";
@@ -103,8 +98,6 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 42 ] = "Требуемое: %v1\nУровень %v2";
 		Localization.mText[ 43 ] = "Мастерская";
 		Localization.mText[ 44 ] = "Двигатель";
-		// Slots 82 to 90 are car brand names. They stay in Latin script because they also appear
-		// inside licence texts such as slots 194 to 205, and those spellings must match.
 		Localization.mText[ 45 ] = "Шасси";
 		Localization.mText[ 46 ] = "Колеса";
 		Localization.mText[ 47 ] = "Электрика";
@@ -117,6 +110,9 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 54 ] = "Детали";
 		Localization.mText[ 55 ] = "Графика";
 		Localization.mText[ 56 ] = "Тюнинг";
+		// This is the same word as slot 44, but it is a separate slot for the tuning service
+		// rather than the workshop service. The two can be translated differently without
+		// affecting each other.
 		Localization.mText[ 57 ] = "Двигатель";
 		Localization.mText[ 58 ] = "Подвеска";
 		Localization.mText[ 59 ] = "Диски";
@@ -127,11 +123,11 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 64 ] = "Заказы";
 		Localization.mText[ 65 ] = "Биржа";
 		Localization.mText[ 66 ] = "Лицензии";
+		// This repeats the word in slot 7 in its own slot. Each slot is read independently, so
+		// changing one does not change the other.
 		Localization.mText[ 67 ] = "Тренды";
 		Localization.mText[ 68 ] = "Купи";
 		Localization.mText[ 69 ] = "Достижение";
-		// The escaped quotes put the player name, given by %v, inside literal quotation marks in
-		// the prompt.
 		Localization.mText[ 70 ] = "Достижения";
 		Localization.mText[ 71 ] = "Реклама";
 		Localization.mText[ 72 ] = "Задание";
@@ -142,13 +138,10 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 77 ] = "Проверяй Тренды и модернизируй автомобили так, чтобы продать их как можно дороже!";
 		Localization.mText[ 78 ] = "Развивай свою фирму, чтобы зарабатывать каждый раз больше!";
 		Localization.mText[ 79 ] = "Завоевывай Достижение и получай Алмазы в награду!";
-		// The same text is also stored in slot 331. Both must be kept, because each slot may be
-		// read by a different screen.
 		Localization.mText[ 80 ] = "Информация о Рекламе!";
-		// From here to slot 239, the entries come in pairs. An even slot is the goal text and the
-		// following odd slot is the progress line with %v for the current count. Keep each pair
-		// adjacent so that a goal and its progress share a base index.
 		Localization.mText[ 81 ] = "Выполняй Задания и получай дополнительные Алмазы!";
+		// Slots 82 to 90 are car brand names. They stay in Latin script because they also appear
+		// inside licence texts such as slots 194 to 205, and those spellings must match.
 		Localization.mText[ 82 ] = "Caronado";
 		Localization.mText[ 83 ] = "Giant";
 		Localization.mText[ 84 ] = "Aisan";
@@ -169,13 +162,13 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 99 ] = "Ты точно хочешь соединиться с Facebook, чтобы открыть для доступа достижения или приглашать знакомых в игру?";
 		Localization.mText[ 100 ] = "Ты точно хочешь разъединиться с Facebook?";
 		Localization.mText[ 101 ] = "Ты точно хочешь соединиться с Google Play, чтобы отслеживать свои достижения относительно других?";
-		// The space before the colon is part of the string. It appears in the displayed progress
-		// text.
 		Localization.mText[ 102 ] = "Ты точно хочешь разъединиться с Google Play?";
 		Localization.mText[ 103 ] = "Ты точно хочешь соединиться с Game Center, чтобы отслеживать свои достижения относительно других?";
 		Localization.mText[ 104 ] = "Ты точно хочешь разъединиться с Game Center?";
 		Localization.mText[ 105 ] = "Ты хочешь полностью выключить рекламу в игре?";
 		Localization.mText[ 106 ] = "Ты хочешь вернуть купленные ранее вещи?";
+		// The escaped quotes put the player name, given by %v, inside literal quotation marks in
+		// the prompt.
 		Localization.mText[ 107 ] = "Вы действительно хотите удалить игрока \"%v\"?";
 		Localization.mText[ 108 ] = "У тебя нет свободного Билборда!";
 		Localization.mText[ 109 ] = "У тебя нет свободного места для Билборда. Увеличь территорию, чтобы купить больше Билбордов.";
@@ -186,7 +179,12 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 114 ] = "Игрок с таким именем уже существует!!";
 		Localization.mText[ 115 ] = "Приглашаю Тебя поиграть в эту игру!";
 		Localization.mText[ 116 ] = "Пригласи своих знакомых в игру!";
+		// The same text is also stored in slot 331. Both must be kept, because each slot may be
+		// read by a different screen.
 		Localization.mText[ 117 ] = "Лучший результат";
+		// From here to slot 239, the entries come in pairs. An even slot is the goal text and the
+		// following odd slot is the progress line with %v for the current count. Keep each pair
+		// adjacent so that a goal and its progress share a base index.
 		Localization.mText[ 118 ] = "Заработай";
 		Localization.mText[ 119 ] = "Заработано: %v";
 		Localization.mText[ 120 ] = "Собери Баллы";
@@ -201,8 +199,6 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 129 ] = "Куплено Лицензии: %v";
 		Localization.mText[ 130 ] = "Закончи Задания";
 		Localization.mText[ 131 ] = "Закончено Задания: %v";
-		// Purchase entries from here to slot 205 have no %v placeholder, because these goals are
-		// single purchases with no running count.
 		Localization.mText[ 132 ] = "Здай в аренду Рекламу";
 		Localization.mText[ 133 ] = "Здано в аренду Рекламу: %v";
 		Localization.mText[ 134 ] = "Выполни Заказы";
@@ -210,6 +206,8 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 136 ] = "Продай автомобили";
 		Localization.mText[ 137 ] = "Продано автомобили: %v";
 		Localization.mText[ 138 ] = "Продай в Трендах 100%";
+		// The space before the colon is part of the string. It appears in the displayed progress
+		// text.
 		Localization.mText[ 139 ] = "Продано в Трендах 100% : %v";
 		Localization.mText[ 140 ] = "Почини Колеса";
 		Localization.mText[ 141 ] = "Починено Колеса: %v";
@@ -239,9 +237,9 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 165 ] = "Тюнинговано Диски: %v";
 		Localization.mText[ 166 ] = "Тюнингуй Спойлеры";
 		Localization.mText[ 167 ] = "Тюнинговано Спойлеры: %v";
+		// Purchase entries from here to slot 205 have no %v placeholder, because these goals are
+		// single purchases with no running count.
 		Localization.mText[ 168 ] = "Купи Лакировочную мастерскую";
-		// This second block repeats the service goals of slots 140 to 167 with singular wording.
-		// It occupies its own index range, so it is not interchangeable with the plural block.
 		Localization.mText[ 169 ] = "Куплено Лакировочную мастерскую";
 		Localization.mText[ 170 ] = "Купи Тюнинг";
 		Localization.mText[ 171 ] = "Куплено Тюнинг";
@@ -276,8 +274,6 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 200 ] = "Купи Лицензию: Vulcan";
 		Localization.mText[ 201 ] = "Куплено Лицензию: Vulcan";
 		Localization.mText[ 202 ] = "Купи Лицензию: Olsen";
-		// Slots 240 to 247 come in pairs: a short advertised game name, followed by the message
-		// shown when that advert is completed.
 		Localization.mText[ 203 ] = "Куплено Лицензию: Olsen";
 		Localization.mText[ 204 ] = "Купи Лицензию: Sceo";
 		Localization.mText[ 205 ] = "Куплено Лицензию: Sceo";
@@ -287,6 +283,8 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 209 ] = "Продано автомобиль: %v";
 		Localization.mText[ 210 ] = "Продай автомобиль с Трендом 100%";
 		Localization.mText[ 211 ] = "Продано автомобиль с Трендом 100% : %v";
+		// This second block repeats the service goals of slots 140 to 167 with singular wording.
+		// It occupies its own index range, so it is not interchangeable with the plural block.
 		Localization.mText[ 212 ] = "Почини Колеса";
 		Localization.mText[ 213 ] = "Починено Колеса: %v";
 		Localization.mText[ 214 ] = "Почини Шасси";
@@ -295,9 +293,6 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 217 ] = "Починено Двигатель: %v";
 		Localization.mText[ 218 ] = "Почини Электрику";
 		Localization.mText[ 219 ] = "Починено Электрику: %v";
-		// Tutorial prompts come in pairs. The first version is worded for touch screens and the
-		// next slot is worded for mouse clicks. Both must exist because one platform reads one
-		// slot and the other platform reads the other.
 		Localization.mText[ 220 ] = "Помой автомобиль";
 		Localization.mText[ 221 ] = "Помыто автомобиль: %v";
 		Localization.mText[ 222 ] = "Почисть обивку.";
@@ -318,6 +313,8 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 237 ] = "Тюнинговано Диски: %v";
 		Localization.mText[ 238 ] = "Тюнингуй Спойлеры";
 		Localization.mText[ 239 ] = "Тюнинговано Спойлеры: %v";
+		// Slots 240 to 247 come in pairs: a short advertised game name, followed by the message
+		// shown when that advert is completed.
 		Localization.mText[ 240 ] = "Diner Mania";
 		Localization.mText[ 241 ] = "Закончена Реклама Diner Mania";
 		Localization.mText[ 242 ] = "CMS";
@@ -335,24 +332,20 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 254 ] = "Здание можно переместить на произвольное, пустое место.";
 		Localization.mText[ 255 ] = "Позже можно будет увеличить территорию фирмы, чтобы поместить больше зданий.";
 		Localization.mText[ 256 ] = "Перемести здание в произвольном направлении.";
-		// The next slot has the same sentence but names Деньги instead of Алмазы. Each names a
-		// different reward, so the two are not duplicates.
+		// Tutorial prompts come in pairs. The first version is worded for touch screens and the
+		// next slot is worded for mouse clicks. Both must exist because one platform reads one
+		// slot and the other platform reads the other.
 		Localization.mText[ 257 ] = "Супер! Коснись где-нибудь вне здания, чтобы подвердить это положение.";
 		Localization.mText[ 258 ] = "Супер ! Щелкните в любом месте за пределами здания , чтобы подтвердить эту позицию.";
 		Localization.mText[ 259 ] = "Проверим, что мы можем делать в нашей Мастерской.";
 		Localization.mText[ 260 ] = "Мы начинаем с первого уровня. Чем выше уровень, тем быстрее работа и новые виды Сервисов.";
-		// This pair gives touch wording in this slot and click wording in the next, the same
-		// convention as in slots 257 and 258.
 		Localization.mText[ 261 ] = "Здесь можно увеличить уровень этого здания.";
 		Localization.mText[ 262 ] = "Пока что ремонтировать можно только Колеса. На другие Сервисы нужно еще заработать.";
 		Localization.mText[ 263 ] = "Купим теперь Паркинг!";
-		// This is the same touch and click pairing as above, applied to the short hint shown at a
-		// target.
 		Localization.mText[ 264 ] = "Паркинг нужен при большем количестве ремонтируемых автомобилей.";
 		Localization.mText[ 265 ] = "Мы имеем уже Мастерскую и Паркинг - время первого Заказа!";
 		Localization.mText[ 266 ] = "Это список Заказов на ремонт автомобилей. Один клиент уже ждет!";
 		Localization.mText[ 267 ] = "В этом автомобиле нужно починить Колеса. Каждый выполненный Сервис - это Баллы к Уровню, а также Деньги.";
-		// This is the touch and click pairing for the step that confirms the building position.
 		Localization.mText[ 268 ] = "За минуту автомобиль клиента будет доставлен...";
 		Localization.mText[ 269 ] = "Уже есть! Перенеси автомобиль на Мастерскую.";
 		Localization.mText[ 270 ] = "Над автомобилем видны актуально доступные Сервисы. Выполни Сервис Колес.";
@@ -366,8 +359,6 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 278 ] = "Есть первое предложение продажи, покупаем!";
 		Localization.mText[ 279 ] = "Минуту нужно подождать, чтобы нам доставили купленный автомобиль...";
 		Localization.mText[ 280 ] = "Перенеси автомобиль на Мастерскую.";
-		// Slots 318 to 330 are the intro story lines. They are indexed in the order they are
-		// spoken, so inserting a line shifts every later line.
 		Localization.mText[ 281 ] = "Автомобиль уже починен, помоем его, чтобы заработать больше.";
 		Localization.mText[ 282 ] = "Начни мыть транспортное средство.";
 		Localization.mText[ 283 ] = "Пока что это все, что мы можем сделать. Нужно покупать другие здания, чтобы использовать доминирующие Тренды!";
@@ -381,22 +372,24 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 291 ] = "Прежде всего мы должны купить Билборд.";
 		Localization.mText[ 292 ] = "Теперь мы можем здавать в аренду рекламную площадь.";
 		Localization.mText[ 293 ] = "Есть первое предложение. Нужно использовать каждую возможность заработка - мы здаем в аренду!";
+		// The next slot has the same sentence but names Деньги instead of Алмазы. Each names a
+		// different reward, so the two are not duplicates.
 		Localization.mText[ 294 ] = "Выполняя Задания, мы получим дополнительные Баллы, а также Алмазы.";
-		// Achievements from here to slot 406 come in threes: a title, a goal, and a completed
-		// text. The target amount is written into the text itself rather than supplied by %v. Any
-		// change to a target has to be made in both of its texts.
 		Localization.mText[ 295 ] = "Выполняя Задания, мы получим дополнительные Баллы, а также Деньги.";
-		// The amount is written with spaces as thousand separators, for example 1 000 000. This is
-		// a fixed part of the text, not a formatted number.
 		Localization.mText[ 296 ] = "Здесь ты найдешь подробную статистику всей карьеры. Актуализируются текущие данные.";
 		Localization.mText[ 297 ] = "Ты знаешь уже все для того, чтобы вести этот бизнес. Успеха!";
+		// This pair gives touch wording in this slot and click wording in the next, the same
+		// convention as in slots 257 and 258.
 		Localization.mText[ 298 ] = "(Коснись где-нибудь, чтобы продолжить)";
 		Localization.mText[ 299 ] = "(щелчок где-нибудь, чтобы продолжить)";
 		Localization.mText[ 300 ] = "(Обозначь Офис)";
+		// This is the same touch and click pairing as above, applied to the short hint shown at a
+		// target.
 		Localization.mText[ 301 ] = "(Коснись здесь)";
 		Localization.mText[ 302 ] = "(щелчок здесь)";
 		Localization.mText[ 303 ] = "(Обозначь Мастерскую)";
 		Localization.mText[ 304 ] = "(Перемести здание)";
+		// This is the touch and click pairing for the step that confirms the building position.
 		Localization.mText[ 305 ] = "(Коснись где-нибудь вне Мастерской)";
 		Localization.mText[ 306 ] = "(щелчок где-нибудь вне Мастерской)";
 		Localization.mText[ 307 ] = "(Подожди на эвакуатор)";
@@ -410,6 +403,8 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 315 ] = "(Купи автомобиль)";
 		Localization.mText[ 316 ] = "(Прими Заказ)";
 		Localization.mText[ 317 ] = "(Здай в аренду Рекламу)";
+		// Slots 318 to 330 are the intro story lines. They are indexed in the order they are
+		// spoken, so inserting a line shifts every later line.
 		Localization.mText[ 318 ] = "Это я.";
 		Localization.mText[ 319 ] = "Люблю эту работу.";
 		Localization.mText[ 320 ] = "Автомобили - это моя страсть.";
@@ -418,17 +413,18 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 323 ] = "А да... есть дипломы...";
 		Localization.mText[ 324 ] = "Снова дипломы... еще больше дипломов...";
 		Localization.mText[ 325 ] = "Ну... подумаем...";
-		// Both the count of 50 cars and the 100% trend match are part of the fixed text.
 		Localization.mText[ 326 ] = "Я и мастерская - это OK...";
 		Localization.mText[ 327 ] = "Мы увольняем шефа...";
 		Localization.mText[ 328 ] = "Да!";
-		// Repair achievements use a target of 200. The wash, clean and wax achievements that
-		// follow use 150, and the paint and tuning achievements use 100. Each number appears in
-		// both the goal text and the completed text.
 		Localization.mText[ 329 ] = "Вот именно!";
 		Localization.mText[ 330 ] = "Время начать собственный бизнес!";
 		Localization.mText[ 331 ] = "Лучший результат";
+		// Achievements from here to slot 406 come in threes: a title, a goal, and a completed
+		// text. The target amount is written into the text itself rather than supplied by %v. Any
+		// change to a target has to be made in both of its texts.
 		Localization.mText[ 332 ] = "Крупная Рыба";
+		// The amount is written with spaces as thousand separators, for example 1 000 000. This is
+		// a fixed part of the text, not a formatted number.
 		Localization.mText[ 333 ] = "Заработай 1 000 000 $";
 		Localization.mText[ 334 ] = "Заработано 1 000 000 $";
 		Localization.mText[ 335 ] = "Старательный Собиратель";
@@ -459,8 +455,12 @@ public class LocalizationRussian : Localization {
 		Localization.mText[ 360 ] = "Продай 100 автомобилей";
 		Localization.mText[ 361 ] = "Продано 100 автомобилей";
 		Localization.mText[ 362 ] = "Всегда в Топе";
+		// Both the count of 50 cars and the 100% trend match are part of the fixed text.
 		Localization.mText[ 363 ] = "Продай 50 автомобилей в Трендах 100%";
 		Localization.mText[ 364 ] = "Продано 50 автомобилей в Трендах 100%";
+		// Repair achievements use a target of 200. The wash, clean and wax achievements that
+		// follow use 150, and the paint and tuning achievements use 100. Each number appears in
+		// both the goal text and the completed text.
 		Localization.mText[ 365 ] = "Безумный Вулканизатор";
 		Localization.mText[ 366 ] = "Почини 200 раз Колеса";
 		Localization.mText[ 367 ] = "Починено 200 раз Колеса";
