@@ -70,7 +70,7 @@ public class LocalizationSpanish : Localization {
 		mText[25]							="Nivel requerido: %v";
 		mText[26]							="Google Play";
 		mText[27]							="En nuestro juego de vez en cuando aparecerán las publicidades. Por cada publicidad recibirás el premio: un Diamante.";
-		// Entries 56 to 60 go with the panels for ads, purchases and the sign-in and sign-out
+		// Entries 28 to 32 go with the panels for ads, purchases and the sign-in and sign-out
 		// actions.
 		mText[28]							="¿Quieres ver la publiciadad y recibir un Diamante adicional?";
 		mText[29]							="Recupera la compra";
@@ -88,8 +88,6 @@ public class LocalizationSpanish : Localization {
 		mText[41]							="Nivel";
 		mText[42]							="Se requiere: Nivel";
 		mText[43]							="Taller";
-		// Numbers 74 to 81 are one-line hints, apparently one for each section label just above
-		// them.
 		mText[44]							="Motor";
 		mText[45]							="Chasis";
 		mText[46]							="Ruedas";
@@ -99,8 +97,6 @@ public class LocalizationSpanish : Localization {
 		mText[50]							="Limpieza";
 		mText[51]							="Enceramiento";
 		mText[52]							="Chapa y pintura";
-		// Numbers 82 to 90 are car brand names. They stay the same in every language and are not
-		// translated.
 		mText[53]							="Color";
 		mText[54]							="Detalles";
 		mText[55]							="Gráficos";
@@ -114,49 +110,48 @@ public class LocalizationSpanish : Localization {
 		mText[61]							="Oficina";
 		mText[62]							="Aparcamiento";
 		mText[63]							="Salida";
-		// Numbers 93 to 107 are yes/no confirmation prompts.
 		mText[64]							="Pedidos";
 		mText[65]							="Bolsa";
 		mText[66]							="Licencias";
 		mText[67]							="Tendencias";
 		mText[68]							="Compra";
 		mText[69]							="Logro";
-		// Each connect prompt is paired with a disconnect prompt for Facebook, Google Play and
-		// Game Center.
 		mText[70]							="Logros";
 		mText[71]							="Publicidad";
 		mText[72]							="Tarea";
 		mText[73]							="Tareas";
+		// Numbers 74 to 81 are one-line hints, apparently one for each section label just above
+		// them.
 		mText[74]							="¡Selecciona un coche y realiza todos los Pedidos imprescindibles!";
 		mText[75]							="Compra un coche, repara y modernízalo. ¡Vende sacando el mayor beneficio!";
 		mText[76]							="¡Compra las Licencias para reparar más tipos de coches!";
 		mText[77]							="¡Comprueba las Tendencias y moderniza los coches para venderlos por el precio máximo!";
-		// The quotes around %v are escaped, so the profile name appears quoted in the prompt.
 		mText[78]							="¡Desarrolla tu empresa para ganar cada vez más!";
 		mText[79]							="¡Consigue Logros y recibe Diamnates como el premio!";
 		mText[80]							="¡Información sobre las Publiciadades!";
 		mText[81]							="¡Realiza las Tareas y recibe Diamantes adicionales!";
+		// Numbers 82 to 90 are car brand names. They stay the same in every language and are not
+		// translated.
 		mText[82]							="Caronado";
 		mText[83]							="Giant";
 		mText[84]							="Aisan";
 		mText[85]							="Stratos";
 		mText[86]							="Vector";
 		mText[87]							="Vulcan";
-		// Numbers 117 to 247 are task texts. They come in pairs: an even number holds the order
-		// and the next odd number holds the progress or done line.
 		mText[88]							="Olsen";
-		// Goal and progress lines alternate from here. Inserting an entry would shift every later
-		// pair and mismatch the goals with their counters.
 		mText[89]							="Sceo";
 		mText[90]							="Revton";
 		mText[91]							="Tareas a realizar:";
 		mText[92]							="¡Hay que lavar el coche!";
+		// Numbers 93 to 107 are yes/no confirmation prompts.
 		mText[93]							="¿Seguro que quieres realizar este Pedido?";
 		mText[94]							="¿Seguro que quieres comprar este coche?";
 		mText[95]							="¿Seguro que quieres vender este coche?";
 		mText[96]							="¿Seguramente seleccionas esta Publicidad?";
 		mText[97]							="¿Seguro que quieres eliminar el aparcamiento?";
 		mText[98]							="¿Seguro que quieres salir del juego?";
+		// Each connect prompt is paired with a disconnect prompt for Facebook, Google Play and
+		// Game Center.
 		mText[99]							="¿Quieres conectar con Facebook para publicar tus logros o invitar amigos a jugar?";
 		mText[100]							="¿Quieres desconectar de Facebook?";
 		mText[101]							="¿Quieres conectar con Google Play para seguir tus logros y compararlos con los demás?";
@@ -165,6 +160,7 @@ public class LocalizationSpanish : Localization {
 		mText[104]							="¿Quieres desconectar de Game Center?";
 		mText[105]							="¿Quieres eliminar totalmente las publicidades en el juego?";
 		mText[106]							="¿Quieres recuperar las mercancías compradas antes?";
+		// The quotes around %v are escaped, so the profile name appears quoted in the prompt.
 		mText[107]							="¿Seguro que quieres eliminar a \"%v\"?";
 		mText[108]							="¡No tienes cartel libre!";
 		mText[109]							="No tienes espacio libre para el Cartel. Aumenta el territorio para comprar más carteles.";
@@ -178,6 +174,8 @@ public class LocalizationSpanish : Localization {
 		
 		// Same text as 331, but a separate number. Changing one does not change the other.
 		mText[117]							="El mejor resultado";
+		// Goal and progress lines alternate from here. Inserting an entry would shift every later
+		// pair and mismatch the goals with their counters.
 		mText[118]							="Gana";
 		mText[119]							="Se ha ganado: %v";
 		mText[120]							="Acumula Puntos";
@@ -198,8 +196,6 @@ public class LocalizationSpanish : Localization {
 		mText[135]							="Pedidos realizados: %v";
 		mText[136]							="Vende coches";
 		mText[137]							="Coches vendidos: %v";
-		// From here the done lines carry no %v. These tasks are one-off purchases rather than
-		// counts.
 		mText[138]							="Vende en Tendencias 100%";
 		mText[139]							="Se ha vendido en Tendencias 100%: %v";
 		mText[140]							="Repara las Ruedas";
@@ -230,6 +226,10 @@ public class LocalizationSpanish : Localization {
 		mText[165]							="Llantas tuneadas: %v";
 		mText[166]							="Tunea los Alerones";
 		mText[167]							="Alerones tuneados: %v";
+		// Numbers 168 to 239 are task texts. They come in pairs: an even number holds the order
+		// and the next odd number holds the progress or done line.
+		// From here the done lines carry no %v. These tasks are one-off purchases rather than
+		// counts.
 		mText[168]							="Compra el Taller de barnizado";
 		mText[169]							="Se ha comprado el Taller de barnizado";
 		mText[170]							="Compra el Tuneo";
@@ -238,8 +238,6 @@ public class LocalizationSpanish : Localization {
 		mText[173]							="Servicio comprado en el Taller: Chasis";
 		mText[174]							="Compra el Servicio en el Taller: Motor";
 		mText[175]							="Servicio comprado en el Taller: Motor";
-		// Numbers 206 to 239 repeat the service wording of 140 to 167 in the singular, for tasks
-		// about a single car. The duplicates stay separate numbers.
 		mText[176]							="Compra el Servicio en el Taller: Electrónica";
 		mText[177]							="Servicio comprado en el Taller: Electrónica";
 		mText[178]							="Compra el Servicio en el Taller: Limpieza";
@@ -274,9 +272,10 @@ public class LocalizationSpanish : Localization {
 		mText[207]							="Coche reparado: %v";
 		mText[208]							="Vende el coche";
 		mText[209]							="Coche vendido: %v";
-		// Numbers 240 to 247 pair a game's short name with the line shown when its ad rental ends.
 		mText[210]							="Vende el coche con la Tendencia 100%";
 		mText[211]							="Coche vendido con la Tendencia 100%: %v";
+		// Numbers 212 to 239 repeat the service wording of 140 to 167 in the singular, for tasks
+		// about a single car. The duplicates stay separate numbers.
 		mText[212]							="Repara las Ruedas";
 		mText[213]							="Ruedas reparadas: %v";
 		mText[214]							="Repara el Chasis";
@@ -305,6 +304,7 @@ public class LocalizationSpanish : Localization {
 		mText[237]							="Llantas tuneadas: %v";
 		mText[238]							="Tunea los Alerones";
 		mText[239]							="Alerones tuneados: %v";
+		// Numbers 240 to 247 pair a game's short name with the line shown when its ad rental ends.
 		mText[240]							="Diner Mania";
 		mText[241]							="Se ha terminado la publicidad de Diner Mania";
 		mText[242]							="CMS";
@@ -326,10 +326,9 @@ public class LocalizationSpanish : Localization {
 		mText[254]							="Puedes desplazar el edificio a cualquier lugar libre.";
 		mText[255]							="Luego podrás aumentar el territorio de la empresa para que quepan más edificios.";
 		mText[256]							="Desplaza el edificio a una dirección elegida.";
-		// Keep the brand name matching number 83.
-		mText[257]							="¡Estupendo! Pulsa cualquier lugar fuera del edificio para aceptar la colocación.";
 		// Entries 257/258, 298/299, 301/302 and 305/306 are pairs with the same meaning. One says
 		// "Pulsa" (tap) and the other says "Haz click" (mouse). Edit both together.
+		mText[257]							="¡Estupendo! Pulsa cualquier lugar fuera del edificio para aceptar la colocación.";
 		mText[258]							="¡Estupendo! Haz click en cualquier lugar fuera del edificio para aceptar ubicación.";
 		mText[259]							="Verifiquemos que se puede hacer en nuestro Taller.";
 		mText[260]							="Empecemos por el primer nivel. Al subir de nivel, el trabajo se vuelve más rápido y aparecen nuevos tipos de Servicios.";
@@ -338,7 +337,6 @@ public class LocalizationSpanish : Localization {
 		mText[263]							="¡Ahora vamos a comprar el Aparcamiento!";
 		mText[264]							="El Aparcamiento es necesario en caso de mayor número de coches reparados.";
 		mText[265]							="Ya tenemos el Taller y el Aparcamiento - ¡ya es la hora para el primer Pedido!";
-		// Touch variant. Its click counterpart is at 299.
 		mText[266]							="Éste es el listado de Pedidos de reparar coches. ¡Un cliente ya está esperando!";
 		mText[267]							="En este coche hay que reparar las Ruedas. Por cada Servicio realizado recibirás el Dinero y los Puntos que te ayudarán subir de Nivel.";
 		mText[268]							="El coche del cliente se entregará en un momento…";
@@ -359,10 +357,10 @@ public class LocalizationSpanish : Localization {
 		mText[283]							="De momento no podemos hacer nada más. Vale la pena comprar otros edificios para usar las Tendencias vigentes.";
 		mText[284]							="Vamos a vender el coche que está de acuerdo con las Tendencias por el precio mayor. Podemos comprobar las Tendencias en cualquier momento.";
 		mText[285]							="En las Tendencias vemos solamente los coches cuya Licencia disponemos. De momento vemos solamente la información sobre un modelo.";
-		// Numbers 318 to 330 are story lines, shown one after another.
 		mText[286]							="Veamos si nuestro coche está de acuerdo con la Tendencia vigente.";
 		mText[287]							="Ganaremos más si hay más elementos que están de acuerdo con las Tendencias. ¡Si hay 100% de elementos que están conformes, ganaremos el doble!";
 		mText[288]							="Compremos la siguiente Licencia.";
+		// Keep the brand name matching number 83.
 		mText[289]							="Seleccionamos la Licencia para reparar el coche Giant.";
 		mText[290]							="Podemos alquilar espacios publicitarios. Es siempre una ganancia adicional.";
 		mText[291]							="Primero tenemos que comprar un Cartel.";
@@ -372,13 +370,10 @@ public class LocalizationSpanish : Localization {
 		mText[295]							="Al realizar la Tarea recibiremos los Puntos adicionales y el Dinero.";
 		mText[296]							="Aquí encontrarás las estadísticas detalladas de toda la carrera. Los datos se actualizan constantemente.";
 		mText[297]							="Ya sabes todo lo que es necesario para llevar a cabo este negocio. ¡Mucha suerte!";
+		// Touch variant. Its click counterpart is at 299.
 		mText[298]							="(Pulsa en cualquier lugar para continuar)";
-		// Numbers 331 to 406 are achievements. After the heading at 331, each achievement is three
-		// entries: name, goal, and the text shown once it is reached.
 		mText[299]							="(Haz click en cualquier lugar de la pantalla para continuar)";
 		mText[300]							="(Marca la Oficina)";
-		// The amount is fixed in the text with Spanish separators (dots for thousands). Changing a
-		// goal means editing both its goal and done lines.
 		mText[301]							="(Pulsa aquí)";
 		mText[302]							="(Haz click aquí)";
 		mText[303]							="(Haz click en el Taller)";
@@ -396,6 +391,7 @@ public class LocalizationSpanish : Localization {
 		mText[315]							="(Compra el Coche)";
 		mText[316]							="(Acepta el Pedido)";
 		mText[317]							="(Alquila la publicidad)";
+		// Numbers 318 to 330 are story lines, shown one after another.
 		mText[318]							="Soy yo.";
 		mText[319]							="Me encanta este trabajo.";
 		mText[320]							="Los coches son mi afición.";
@@ -410,10 +406,14 @@ public class LocalizationSpanish : Localization {
 		mText[329]							="¡Exactamente!";
 		mText[330]							="¡Es la hora para empezar mi propio negocio!";
 		
+		// Numbers 331 to 406 are achievements. After the heading at 331, each achievement is three
+		// entries: name, goal, and the text shown once it is reached.
 		mText[331]							="El mejor resultado";
-		// The three-entry groups go in the same order as the task counters at 118 to 167, from
+		// The three-entry groups go in the same order as the achievement counters at 118 to 167, from
 		// money and points through each service.
 		mText[332]							="Pez Gordo";
+		// The amount is fixed in the text with Spanish separators (dots for thousands). Changing a
+		// goal means editing both its goal and done lines.
 		mText[333]							="Gana 1.000.000$";
 		mText[334]							="Se ha ganado 1.000.000$";
 		mText[335]							="Colector afanoso";
