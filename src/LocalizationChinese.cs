@@ -37,9 +37,9 @@ public class LocalizationChinese:Localization
 		mText[9] = "汽车";
 		mText[10] = "订单已完成";
 		mText[11] = "出售";
-		mText[12] = "根据趋势： %v1 (%v2%)";
 		// Filled by a two-value Get. The trailing '%' after "%v2" stays literal, so 80 gives
 		// "(80%)".
+		mText[12] = "根据趋势： %v1 (%v2%)";
 		mText[13] = "购买";
 		mText[14] = "优化";
 		mText[15] = "选项";
@@ -302,8 +302,6 @@ public class LocalizationChinese:Localization
 		mText[204] = "购买执照：Sceo";
 		mText[205] = "已购买执照：Sceo";
 		
-		// These pairs repeat wording from indices 140–167 under separate indices, because each
-		// index is looked up on its own.
 		mText[206] = "修理汽车";
 		mText[207] = "已修理汽车：%v";
 		
@@ -313,6 +311,8 @@ public class LocalizationChinese:Localization
 		mText[210] = "出售100%符合趋势的汽车";
 		mText[211] = "已出售100%符合趋势的汽车：%v";
 		
+		// These pairs repeat wording from indices 140–167 under separate indices, because each
+		// index is looked up on its own.
 		mText[212] = "修理轮胎";
 		mText[213] = "已修理轮胎：%v";
 		
@@ -380,9 +380,9 @@ public class LocalizationChinese:Localization
 		mText[255] = "以后为了容纳更多建筑可以扩大公司的面积。";
 		
 		mText[256] = "随意移动建筑。";
+		mText[257] = "很好！点击建筑之外任何地方以确认它的位置。";
 		// Holds the same text as index 257. Both slots must stay filled, or Test reports the empty
 		// one.
-		mText[257] = "很好！点击建筑之外任何地方以确认它的位置。";
 		mText[258] = "很好！点击建筑之外任何地方以确认它的位置。";
 		
 		mText[259] = "我们看看修理店里可以做什么。";
