@@ -114,7 +114,7 @@ public class GameInput
 				float curDistance  = (t0.position - t1.position).magnitude;
 				
 				// zoom
-				mZoom = -(prevDistance - curDistance);
+				mZoom = curDistance - prevDistance;
 				// центр
 				mZoomPosition = Camera.main.ScreenToWorldPoint((t0.position + t1.position) / 2f);
 				
